@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using Ionic.Zip;
-using TALTETRA.Component.Utility;
 
 namespace update
 {

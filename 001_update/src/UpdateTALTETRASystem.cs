@@ -52,7 +52,7 @@ namespace update
         {
             m_objManager = new TALTETRA.Component.Framework.CRunableObjectManager();
             TALTETRA.Common.DBConnection objDBConnection = new DBConnection();
-            objDBConnection.getDBConnectionInfo(ref strServer, ref strDatabase, ref strUser, ref strPassword);
+            objDBConnection.getDBConnectionInfo(out strServer, out strDatabase, out strUser, out strPassword);
             try
             {
                 m_objManager.Parent = this;
@@ -219,7 +219,7 @@ namespace update
                 timer1.Enabled = false;
                 fileDownload.delete_Temp_Folder();
 
-                string appPath = Application.StartupPath + "\\TALTETRA.exe";
+                string appPath = Path.Combine(Application.StartupPath, MainProgram);
                 Process p = new Process();
                 p.StartInfo.FileName = appPath;
                 p.StartInfo.CreateNoWindow = true;
@@ -270,7 +270,7 @@ namespace update
         {
             try
             {
-                string appPath = Application.StartupPath + "\\TALTETRA.exe";
+                string appPath = Path.Combine(Application.StartupPath, MainProgram);
                 Process p = new Process();
                 p.StartInfo.FileName = appPath;
                 p.StartInfo.CreateNoWindow = true;

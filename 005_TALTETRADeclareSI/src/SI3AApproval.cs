@@ -2017,10 +2017,10 @@ namespace TALTETRA.DeclareSI
         private void btnConfirmAll_Click(object sender, EventArgs e)
         {
             // Only the in-memory rows are marked. Nothing is stored until Commit. Rows already
-            // deleted in the table would throw on access.
+            // deleted in the table are left as they are.
             foreach(DataRow dr in dtSI3AList.Rows)
             {
-                dr[IsConfirmed] = true;
+                if (dr.RowState != DataRowState.Deleted) dr[IsConfirmed] = true;
             }
             this.grvSI3AList.RefreshData();
         }
@@ -2181,16 +2181,15 @@ namespace TALTETRA.DeclareSI
 
                     // Current = Last + Inc - Dec per column. Example: Last 100, Inc 5, Dec 2 gives
                     // 102. Last is read straight from the bound editor with no empty check, so a
-                    // blank Last value makes Convert.ToInt64 throw. The Inc and Dec values go
+                    // blank Last value makes Convert.ToInt64 throw. The Inc and Dec head counts go
                     // through Convert.ToInt32, so they must fit in 32 bits.
                     this.txtSI_Num_Current.EditValue = Convert.ToInt64(this.txtSI_Num_Last.EditValue) 
                         + Convert.ToInt32(this.txtSI_Num_Inc.EditValue) - Convert.ToInt32(this.txtSI_Num_Dec.EditValue);
                     // Salary fund carried forward: 50,000,000 + 3,000,000 - 1,000,000 =
-                    // 52,000,000. An empty Inc or Dec counts as 0, but a salary delta above
-                    // Int32.MaxValue (about 2.1 billion) throws OverflowException.
+                    // 52,000,000. An empty Inc or Dec counts as 0.
                     this.txtSI_Sal_Current.EditValue = Convert.ToInt64(this.txtSI_Sal_Last.EditValue) 
-                        + Convert.ToInt32((this.txtSI_Sal_Inc.EditValue.ToString().Equals("")) ? "0" : this.txtSI_Sal_Inc.EditValue) 
-                        - Convert.ToInt32((this.txtSI_Sal_Dec.EditValue.ToString().Equals("")) ? "0" : this.txtSI_Sal_Dec.EditValue);
+                        + Convert.ToInt64((this.txtSI_Sal_Inc.EditValue.ToString().Equals("")) ? "0" : this.txtSI_Sal_Inc.EditValue) 
+                        - Convert.ToInt64((this.txtSI_Sal_Dec.EditValue.ToString().Equals("")) ? "0" : this.txtSI_Sal_Dec.EditValue);
 
                     // The current contribution is recomputed from the new salary fund, not summed
                     // from Last and Inc/Dec amounts. With 52,000,000 at SI 8 this gives 4,160,000.
@@ -2202,8 +2201,8 @@ namespace TALTETRA.DeclareSI
                         - Convert.ToInt32((this.txtHI_Num_Dec.EditValue.ToString().Equals("")) ? "0" : this.txtHI_Num_Dec.EditValue);
 
                     this.txtHI_Sal_Current.EditValue = Convert.ToInt64(this.txtHI_Sal_Last.EditValue) 
-                        + Convert.ToInt32((this.txtHI_Sal_Inc.EditValue.ToString().Equals("")) ? "0" : this.txtHI_Sal_Inc.EditValue) 
-                        - Convert.ToInt32((this.txtHI_Sal_Dec.EditValue.ToString().Equals("")) ? "0" : this.txtHI_Sal_Dec.EditValue);
+                        + Convert.ToInt64((this.txtHI_Sal_Inc.EditValue.ToString().Equals("")) ? "0" : this.txtHI_Sal_Inc.EditValue) 
+                        - Convert.ToInt64((this.txtHI_Sal_Dec.EditValue.ToString().Equals("")) ? "0" : this.txtHI_Sal_Dec.EditValue);
 
                     this.txtHI_PaidAmount_Current.EditValue =
                         Convert.ToInt64((this.txtHI_Sal_Current.EditValue.ToString().Equals("")) ? "0" : this.txtHI_Sal_Current.EditValue) * HI / 100.0;
@@ -2213,8 +2212,8 @@ namespace TALTETRA.DeclareSI
                         - Convert.ToInt32((this.txtUI_Num_Dec.EditValue.ToString().Equals("")) ? "0" : this.txtUI_Num_Dec.EditValue);
 
                     this.txtUI_Sal_Current.EditValue = Convert.ToInt64(this.txtUI_Sal_Last.EditValue) 
-                        + Convert.ToInt32((this.txtUI_Sal_Inc.EditValue.ToString().Equals("")) ? "0" : this.txtUI_Sal_Inc.EditValue)
-                        - Convert.ToInt32((this.txtUI_Sal_Dec.EditValue.ToString().Equals("")) ? "0" : this.txtUI_Sal_Dec.EditValue);
+                        + Convert.ToInt64((this.txtUI_Sal_Inc.EditValue.ToString().Equals("")) ? "0" : this.txtUI_Sal_Inc.EditValue)
+                        - Convert.ToInt64((this.txtUI_Sal_Dec.EditValue.ToString().Equals("")) ? "0" : this.txtUI_Sal_Dec.EditValue);
 
                     this.txtUI_PaidAmount_Current.EditValue =
                         Convert.ToInt64((this.txtUI_Sal_Current.EditValue.ToString().Equals("")) ? "0" : this.txtUI_Sal_Current.EditValue) * UI / 100.0;

@@ -37,9 +37,7 @@ namespace TALTETRA.HumanResource
         {
             try
             {
-                // Export always takes the education view, even while the age grid is the one on
-                // screen.
-                ExportData exportForm = new ExportData(grvAjdList);
+                ExportData exportForm = new ExportData(grdStatisticAge.Visible ? grvStatisticAge : grvAjdList);
                 exportForm.ShowDialog();
             }
             catch (Exception ex)

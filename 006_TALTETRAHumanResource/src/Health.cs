@@ -395,16 +395,12 @@ namespace TALTETRA.HumanResource
                         int[] rowIndex = grvHealthList.GetSelectedRows();
                         DataRow[] drows = new DataRow[rowIndex.Length];
                         int ii = 0;
-                        // Find needs a primary key, so HealthID is made the key here; this assumes
-                        // loaded HealthIDs are unique and non-null.
-                        dtHealthList.PrimaryKey = new DataColumn[] { dtHealthList.Columns[HealthID] };
                         foreach (int i in rowIndex)
                         {
-                            // Rows without a HealthID have not been saved yet and cannot be found
-                            // by key, so they are skipped; their slots in drows stay null and are
-                            // passed over below.
+                            // Rows without a HealthID have not been saved yet, so they are
+                            // skipped; their slots in drows stay null and are passed over below.
                             if (grvHealthList.GetDataRow(i)[HealthID] != System.DBNull.Value)
-                                drows[ii++] = dtHealthList.Rows.Find(grvHealthList.GetDataRow(i)[HealthID]);
+                                drows[ii++] = grvHealthList.GetDataRow(i);
                         }
                         foreach (DataRow dr in drows)
                         {

@@ -875,14 +875,10 @@ namespace TALTETRA.HumanResource
                         int[] rows = grvHIList.GetSelectedRows();
                         DataRow[] deletingRow = new DataRow[rows.Length];
                         int i = 0;
-                        // Rows.Find needs a primary key, so HealthNo is made the key here. Setting
-                        // it throws if two rows share a HealthNo or one holds null, and the catch
-                        // below reports that.
-                        dtHealthInsurance.PrimaryKey = new DataColumn[1] { dtHealthInsurance.Columns[HealthNo] };
                         // Selected grid handles are turned into DataRows before anything is
                         // deleted, so deleting one row cannot shift the handles of the rest.
                         foreach (int row in rows)
-                            deletingRow[i++] = dtHealthInsurance.Rows.Find(grvHIList.GetDataRow(row)[HealthNo]);
+                            deletingRow[i++] = grvHIList.GetDataRow(row);
 
                         foreach (DataRow r in deletingRow)
                         {

@@ -270,14 +270,11 @@ namespace TALTETRA.HumanResource
                         int[] numArray1 = this.grvTraining.GetSelectedRows();
                         DataRow[] rowArray1 = new DataRow[numArray1.Length];
                         int num = 0;
-                        // Rows.Find works only when the table has a primary key. The key is set
-                        // here because the loaded table arrives without one.
-                        this.dtTrainingList.PrimaryKey = new DataColumn[] { this.dtTrainingList.Columns[InternalTrainingID] };
                         int[] numArray2 = numArray1;
                         for (int num2 = 0; num2 < numArray2.Length; num2++)
                         {
                             int num3 = numArray2[num2];
-                            rowArray1[num++] = this.dtTrainingList.Rows.Find(this.grvTraining.GetDataRow(num3)[InternalTrainingID]);
+                            rowArray1[num++] = this.grvTraining.GetDataRow(num3);
                         }
                         foreach (DataRow row1 in rowArray1)
                         {

@@ -9,8 +9,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 
 using TALTETRA.Component.Framework;
-using TALTETRA.Component.UIMessage;
-using TALTETRA.Component.Utility;
+using TALTETRA.Component;
 using TALTETRA.Common;
 using TALTETRA.CommonForm;
 using TALTETRA.Report;
@@ -69,7 +68,7 @@ namespace TALTETRA.HumanResource
         {
             InitializeComponent();
             
-            ControlCollection cls = this.Controls;
+            Control.ControlCollection cls = this.Controls;
             UIMessage.LoadLableName(ref cls);
         }
         #endregion
@@ -319,16 +318,13 @@ namespace TALTETRA.HumanResource
                         DataRow[] rows = new DataRow[rowSelected.Length];
 
                         int count=0;
-                        // Rows.Find needs a primary key. It is set on every delete because the
-                        // table is replaced on each load.
-                        dtSalaryHistory.PrimaryKey=new DataColumn[] { dtSalaryHistory.Columns[SalaryHistoryID] };
                         foreach (int i in rowSelected)
                         {
                             // Rows without a SalaryHistoryID have never been saved and are not
                             // collected here.
                             if (grvSalaryHistory.GetDataRow(i)[SalaryHistoryID] !=DBNull.Value)
 
-                                rows[count++] = dtSalaryHistory.Rows.Find(grvSalaryHistory.GetDataRow(i)[SalaryHistoryID]);
+                                rows[count++] = grvSalaryHistory.GetDataRow(i);
                         }
 
                         // Rows are collected first and deleted afterwards, so deleting does not

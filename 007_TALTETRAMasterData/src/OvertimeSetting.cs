@@ -15,7 +15,6 @@ namespace TALTETRA.MasterData
     using TALTETRA.Component;
     using TALTETRA.Component.Framework;
     using TALTETRA.Component.Framework.Base;
-    using TALTETRA.Component.Utility;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -620,6 +619,7 @@ namespace TALTETRA.MasterData
                 // changes.
                 this.m_dtOTDeductedTime.AcceptChanges();
                 this.m_dtOvertimeSetting.AcceptChanges();
+                this.myInit();
                 this.grvDeductionTime.EndUpdate();
                 this.grvOvertimeSetting.EndUpdate();
                 base.Cursor = Cursors.Default;

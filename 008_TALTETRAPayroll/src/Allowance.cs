@@ -629,9 +629,7 @@ namespace TALTETRA.Payroll
                     newRow["ForSalary"]				= rowSelect["ForSalary"];
                     newRow["AllowanceRuleID"]		= rowSelect["AllowanceRuleID"];
                     newRow["Description"]			= rowSelect["Description"];
-                    // FormulaExplain is given the typed amount as well, not the setting's
-                    // FormulaExplain text.
-                    newRow["FormulaExplain"]		= Convert.ToDouble(this.txtAmount.EditValue);
+                    newRow["FormulaExplain"]		= rowSelect["FormulaExplain"];
                     this.m_dtEmployeeAllowance.Rows.Add(newRow);
                 }
 

@@ -159,9 +159,8 @@ namespace TALTETRA.Payroll
         private void cbxDepartment_EditValueChanged(object sender, EventArgs e)
         {
             // Picking any real department clears "all employees"; choosing "(All)" again does not
-            // re-check it. The compare is against the text "(All)", while the (All) row's value is
-            // -1.
-            if (this.cbxDepartment.EditValue.ToString() != "(All)")
+            // re-check it.
+            if (this.cbxDepartment.EditValue.ToString() != NAG_ONE)
             {
                 this.radAllEmployee.Checked = false;
             }

@@ -160,6 +160,7 @@ namespace TALTETRA.Payroll
                     {
                         DBEngine.exec("PR_Sal_Lock_Update", "@Password", txtPass.Text, "@Month", cbxSalMonth.EditValue, "@Year", cbxSalYear.EditValue, "@LoginID", UserID);
                         UIMessage.ShowMessage("SAL_LOCK_SUCCESSFULLY", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        LoadLockedInfo();
                     }
                     catch (Exception ex)
                     {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using TALTETRA.Component;
 using TALTETRA.Component.Framework;
-using TALTETRA.Component.Utility;
 using TALTETRA.Component.Framework.Base;
 using TALTETRA.Common;
 using TALTETRA.CommonForm;

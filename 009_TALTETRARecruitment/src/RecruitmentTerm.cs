@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TALTETRA.Component;
 using TALTETRA.Component.Framework.Base;
 using TALTETRA.CommonForm;
-using TALTETRA.Component.UIMessage;
 using TALTETRA.Common;
 
 namespace TALTETRA.Recruitment

@@ -2,7 +2,7 @@
 // A stored procedure is called by name with "@Name", value pairs (names matched without case; a
 // parameter the procedure declares but the caller omits gets NULL); OUT parameters are read back
 // by getParamValue, and the return value is the OUT parameter RETURN_VALUE. Text with a space in
-// it is run as SQL, under sql_mode=MSSQL; "delete <table> where" is taken as "delete from".
+// it is run as SQL (its pairs as parameters), under sql_mode=MSSQL; "delete <table> where" is taken as "delete from".
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -101,7 +101,11 @@ namespace EzSqlCollection
             {
                 strCommand = Regex.Replace(strCommand, @"\bdelete\s+(?!from\b)(\S+\s+where\b)", "delete from $1", RegexOptions.IgnoreCase);
                 using (MySqlCommand cmd = newCommand(strCommand))
+                {
+                    for (int i = 0; objParams != null && i + 1 < objParams.Length; i += 2)
+                        cmd.Parameters.AddWithValue(objParams[i].ToString(), toDbValue(objParams[i + 1]));
                     fill(cmd, dt);
+                }
                 return;
             }
 
