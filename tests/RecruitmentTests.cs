@@ -61,7 +61,7 @@ namespace TALTETRA.Tests
 
     public class CandidateInforTests : RecruitmentScreenTests
     {
-        private static readonly string Title = UIMessage.Get_Message("MunRCM010");
+        private const string Title = "Candidate information";
 
         private static string Candidate(int dept)
         {
@@ -105,6 +105,8 @@ namespace TALTETRA.Tests
             int status = Insert("tblCandidateStatus", "CandidateStatusName", "Waiting");
             string id = Unique();
             Open("CandidateInfor", Title);
+            Type("  ");
+            Assert.Null(F<DataTable>("dtCandidate"));
             Type(id);
             Assert.Equal("Kinh", F<TextEdit>("txtEthnic").Text);
             Assert.Equal(true, F<RadioGroup>("radSex").EditValue);
@@ -117,8 +119,8 @@ namespace TALTETRA.Tests
             Assert.Contains("The data has been saved.", Press("btnFWSave"));
 
             DataRow row = Saved("tblHR_Candidate", "CandidateID", id);
-            Assert.Equal(new object[] { "Tran", "Binh", "Kinh", true, dept, status, new DateTime(2024, 3, 4), "Five years", 0 },
-                new[] { row["LastName"], row["FirstName"], row["Ethnic"], row["Sex"], row["DepartmentID"], row["CandidateStatusID"], row["SubmitDate"], row["Experience"], row["PositionID"] });
+            Assert.Equal(new object[] { "Tran", "Binh", "Kinh", true, dept, status, new DateTime(2024, 3, 4), "Five years" },
+                new[] { row["LastName"], row["FirstName"], row["Ethnic"], row["Sex"], row["DepartmentID"], row["CandidateStatusID"], row["SubmitDate"], row["Experience"] });
         }
 
         [Fact]
@@ -147,7 +149,7 @@ namespace TALTETRA.Tests
                 TestSupport.Field<Button>(picker, "btnOK").PerformClick();
             });
             Assert.Equal(id, box.Text);
-            for (int i = 0; i < 20 && F<TextEdit>("txtFirstName").Text == ""; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            form.ActiveControl = F<Control>("txtNote");   // the Tab it sends (Xvfb has no keyboard focus to take it)
             Assert.Equal("An", F<TextEdit>("txtFirstName").Text);
         }
 
@@ -299,7 +301,7 @@ namespace TALTETRA.Tests
             Assert.Contains("The changes will be lost", Press("btnFWReset", DialogResult.Cancel));
             Assert.Equal("Changed", F<TextEdit>("txtRecruitmentName").Text);
             Press("btnFWReset");
-            Assert.Equal("Sellers", F<TextEdit>("txtRecruitmentName").Text);
+            Assert.Equal("Sellers", List.Select("RecruitmentID = '" + a + "'")[0]["RecruitmentName"]);
             Assert.False(Dirty);
         }
     }

@@ -262,6 +262,7 @@ namespace TALTETRA.Recruitment
                 CRowUtility.addNewRow(dtRecruitmentList, new Object[] { RecruitmentID, DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString()});
                 txtRecruitmentName.Focus();
                 BindingData();
+                this.BindingContext[dtRecruitmentList].Position = this.BindingContext[dtRecruitmentList].Count - 1;
             }
             catch (Exception ex)
             {

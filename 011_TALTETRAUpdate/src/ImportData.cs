@@ -906,7 +906,7 @@ namespace TALTETRA.Update
                     }
                     else
                     {
-                        string str = xbePath.Text.Trim();
+                        string str = xbePath.Text.Trim().Replace(Path.DirectorySeparatorChar, '\\');
                         //FileName
                         int k = 0;
                         char[] MyChar = str.ToCharArray();
