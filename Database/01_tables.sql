@@ -515,3 +515,105 @@ CREATE TABLE tblImportTemplate (
 CREATE TABLE tblImportSetting (
   StartImportRow INT NOT NULL
 );
+
+-- Part 010 TimeAttendance
+-- The working hours of the shifts of tblWorkingShift (only the time of day counts; a shift that ends
+-- before its start ends the next day).
+CREATE TABLE tblShiftTime (
+  ShiftID INT NOT NULL PRIMARY KEY,
+  WorkStart DATETIME NOT NULL,
+  WorkEnd DATETIME NOT NULL
+);
+
+-- Kinds of leave. A leave category is a day (or half day) off, counted against the employee's yearly
+-- budget (tblLeaveBudget) when it needs one; the other codes (a business trip, say) are days worked.
+CREATE TABLE tblLeaveSetting (
+  LeaveCode VARCHAR(20) NOT NULL PRIMARY KEY,
+  Description VARCHAR(100) NOT NULL,
+  LeaveCategory TINYINT(1) NOT NULL DEFAULT 1,
+  NeedBudget TINYINT(1) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE tblLeaveBudget (
+  EmployeeID VARCHAR(20) NOT NULL,
+  Year INT NOT NULL,
+  LeaveCode VARCHAR(20) NOT NULL,
+  Budget DECIMAL(5,1) NOT NULL,
+  PRIMARY KEY (EmployeeID, Year, LeaveCode)
+);
+
+-- Working places, and the attendance statuses (by language).
+CREATE TABLE tblContruction (
+  ContructionID INT AUTO_INCREMENT PRIMARY KEY,
+  ContructionName VARCHAR(100) NOT NULL
+);
+
+CREATE TABLE tblTAStatus (
+  StatusID INT NOT NULL,
+  LanguageID INT NOT NULL DEFAULT 0,
+  StatusName VARCHAR(100) NOT NULL,
+  PRIMARY KEY (StatusID, LanguageID)
+);
+
+-- The daily attendance: the working schedule (shift or leave of the day, imported) and the times in and
+-- out. Half 0 is the day, or the part of it worked; a day split into halves also has a row for the half
+-- taken as leave (Half = LeaveStatus 1, first half, or 2, second half). LeaveStatus 3 is a whole day off.
+CREATE TABLE tblCheckTime (
+  EmployeeID VARCHAR(20) NOT NULL,
+  AttDate DATETIME NOT NULL,
+  Half INT NOT NULL DEFAULT 0,
+  ShiftID INT NULL,
+  AttStart DATETIME NULL,
+  AttEnd DATETIME NULL,
+  HolidayStatus INT NOT NULL DEFAULT 0,
+  LeaveCode VARCHAR(20) NULL,
+  LeaveStatus INT NOT NULL DEFAULT 0,
+  Description VARCHAR(200) NULL,
+  TimeStatus INT NOT NULL DEFAULT 1,
+  Approve TINYINT(1) NOT NULL DEFAULT 1,
+  WorkingPlaceID INT NULL,
+  PRIMARY KEY (EmployeeID, AttDate, Half)
+);
+
+-- The punches of the time clocks (AttState 1 in, 2 out).
+CREATE TABLE tblTmpAttend (
+  EmployeeID VARCHAR(20) NOT NULL,
+  AttTime DATETIME NOT NULL,
+  AttState INT NOT NULL,
+  MachineNo INT NULL
+);
+
+-- The approval of a day's late arrival and early leave (in minutes).
+CREATE TABLE tblInLateOutEarly (
+  EmployeeID VARCHAR(20) NOT NULL,
+  IODate DATETIME NOT NULL,
+  Late_Appr INT NULL,
+  Approve_Late TINYINT(1) NULL,
+  Early_Appr INT NULL,
+  Approve_Early TINYINT(1) NULL,
+  StatusID INT NULL,
+  IsPermission TINYINT(1) NULL,
+  Reason_Late VARCHAR(200) NULL,
+  Reason_Early VARCHAR(200) NULL,
+  PRIMARY KEY (EmployeeID, IODate)
+);
+
+-- The address the warnings of late arrival and early leave are mailed to, and the mail server (one row:
+-- its login, which is also the sender, "host" or "host:port", and the subject).
+CREATE TABLE tblEmployeeEmail (
+  EmployeeID VARCHAR(20) NOT NULL PRIMARY KEY,
+  Email VARCHAR(100) NOT NULL
+);
+
+CREATE TABLE tblEmailSetting (
+  Username VARCHAR(100) NOT NULL,
+  Password VARCHAR(100) NOT NULL,
+  Smtp VARCHAR(100) NOT NULL,
+  Title VARCHAR(200) NOT NULL
+);
+
+-- System parameters (EMAIL = 1 offers mailing the warnings).
+CREATE TABLE tblParameter (
+  ParameterName VARCHAR(50) NOT NULL PRIMARY KEY,
+  ParameterValue VARCHAR(200) NOT NULL
+);

@@ -85,7 +85,9 @@ END //
 -- the employee's last salary (tblSalaryHistory) from before the period's end; an employee with none
 -- is recorded in tblSalCalError instead. Pay = salary + allowances + the month's adjustments (an
 -- amount, or a percent of the salary) + overtime + the 13th-month salary when asked (the salary times
--- the months of service in the year up to the review date, / 12). The employee's insurances
+-- the months of service in the year up to the review date, / 12). Overtime: the hours of each day's
+-- attendance (tblCheckTime) inside the bands of tblOvertimeSetting for the day's type, at the band's
+-- rate (%) of the hourly salary (the salary / 208, 26 days of 8 hours). The employee's insurances
 -- (tblEmployeeInsurance) are deducted at the rates of tblSIPercentage; the income tax is taken from the
 -- tax brackets (tblTaxSetting) in effect: the bracket's progressive amount plus its percent of the
 -- taxable income above the bracket's start (none for a non-taxable employee, tblEmployeeBank).
@@ -145,7 +147,12 @@ BEGIN
                          FROM tblEmpAdjustment a
                          WHERE a.EmployeeID = e.EmployeeID AND a.Month = Month AND a.Year = Year AND a.SalaryTerm = 0
                            AND a.IsTax = 1) AS TaxAdjustment,
-                        0 AS Overtime,
+                        (SELECT IFNULL(SUM(GREATEST(0, TIMESTAMPDIFF(MINUTE,
+                           GREATEST(c.AttStart, DATE(c.AttDate) + INTERVAL TIME_TO_SEC(o.OvFrom) SECOND),
+                           LEAST(c.AttEnd, DATE(c.AttDate) + INTERVAL TIME_TO_SEC(o.OvTo) SECOND
+                             + INTERVAL (TIME(o.OvTo) <= TIME(o.OvFrom)) DAY))) * o.OvValue / 100), 0) / 60 * s.Salary / 208
+                         FROM tblCheckTime c JOIN tblOvertimeSetting o ON o.DayType = c.HolidayStatus
+                         WHERE c.EmployeeID = e.EmployeeID AND c.AttDate BETWEEN vFrom AND vTo) AS Overtime,
                         IF(IsSal13Calculate, s.Salary * LEAST(12, GREATEST(0, TIMESTAMPDIFF(MONTH,
                           GREATEST(e.HireDate, MAKEDATE(Year, 1)), IFNULL(SalReviewDate, vTo) + INTERVAL 1 DAY))) / 12, 0) AS Salary13,
                         IF(i.Emp_SocialInsurance, s.Salary * IFNULL(vSI, 0) / 100, 0) AS SocialIns,

@@ -21,7 +21,7 @@ namespace TALTETRA.Tests
 
         public static DataTable Query(string sql, params object[] pairs) => TestSupport.Db.execReturnDataTable(sql, pairs);
 
-        public static void Exec(string sql, params object[] pairs) => Pay.Exec(sql, pairs);
+        public static void Exec(string sql, params object[] pairs) => TestSupport.Db.exec(sql, pairs);
 
         public static int Insert(string sql, params object[] pairs)
         {
@@ -45,9 +45,13 @@ namespace TALTETRA.Tests
 
         public static int Kind(string u) => Insert("insert into tblIrregularIncome (Description) values (@Name)", "@Name", u);
 
-        public static int AllowanceSetting(string u, decimal amount, bool taxable) =>
-            Insert("insert into tblAllowanceSetting (AllowanceCode, AllowanceName, Taxable, DefaultAmount) values (@Code, @Name, @Taxable, @Amount)",
-                "@Code", u, "@Name", "Allowance " + u, "@Taxable", taxable, "@Amount", amount);
+        /// <summary>An allowance whose rule is described by the code.</summary>
+        public static int AllowanceSetting(string u, decimal amount, bool taxable)
+        {
+            Exec("insert into tblAllowanceRule (AllowanceRuleID, Description) select coalesce(max(AllowanceRuleID), 0) + 1, @U from tblAllowanceRule", "@U", u);
+            return Insert("insert into tblAllowanceSetting (AllowanceCode, AllowanceName, Taxable, DefaultAmount, AllowanceRuleID) select @U, @Name, @Taxable, @Amount, AllowanceRuleID from tblAllowanceRule where Description = @U",
+                "@U", u, "@Name", "Allowance " + u, "@Taxable", taxable, "@Amount", amount);
+        }
 
         public static void EmployeeAllowance(string id, int allowance, decimal amount) =>
             Exec("insert into tblEmployeeAllowance (EmployeeID, AllowanceID, ReceiveAmount) values (@ID, @Allowance, @Amount)",
@@ -260,8 +264,6 @@ namespace TALTETRA.Tests
             Pay.Employee(u + "A", dept, Pay.Long);
             Pay.Employee(u + "B", dept, Pay.Long);
             Pay.EmployeeAllowance(u + "A", allowance, 1000);
-            Pay.Exec("insert into tblAllowanceRule (AllowanceRuleID, Description) select coalesce(max(AllowanceRuleID), 0) + 1, @U from tblAllowanceRule", "@U", u);
-            Pay.Exec("update tblAllowanceSetting set AllowanceRuleID = (select AllowanceRuleID from tblAllowanceRule where Description = @U) where AllowanceID = @ID", "@U", u, "@ID", allowance);
             Pay.On("Allowance", f =>
             {
                 Pay.Set(f, "cbxAllowanceSettingList", allowance);
@@ -278,8 +280,7 @@ namespace TALTETRA.Tests
 
                 Assert.Contains("The data has been saved.", Pay.Press(f, "btnFWSave"));
                 DataTable db = Pay.Query("select EmployeeID, AllowanceID, ReceiveAmount from tblEmployeeAllowance where EmployeeID like @U order by EmployeeID", "@U", u + "%");
-                Assert.Equal(new object[] { u + "B", allowance, 300000m }, db.Rows[1].ItemArray);
-                Assert.Equal(1000m, db.Rows[0]["ReceiveAmount"]);
+                Assert.Equal(new object[] { u + "A", allowance, 1000m, u + "B", allowance, 300000m }, db.Rows[0].ItemArray.Concat(db.Rows[1].ItemArray));
             });
         }
 
@@ -392,16 +393,20 @@ namespace TALTETRA.Tests
         }
 
         [Fact]
-        public void IncomeTaxFollowsTheBracketsInEffect()
+        public void OvertimeIsPaidByItsBandsAndTaxedByTheBracketsInEffect()
         {
             string u = Pay.Unique(), id = u + "A";
-            int year = DateTime.Now.Year + 1;
+            int year = DateTime.Now.Year + 1, type = new Random().Next(1000, int.MaxValue);
+            DateTime day = new DateTime(year, 12, 10), band = new DateTime(2000, 1, 1);
             Pay.Employee(id, Pay.Department(u), Pay.Long);
-            Pay.Salary(id, 10000000);
-            DateTime effect = new DateTime(year, 12, 1);
-            foreach (object[] b in new[] { new object[] { 0, 5000000, 5, 0 }, new object[] { 5000000, 20000000, 10, 250000 } })
-                Pay.Exec("insert into tblTaxSetting (TaxName, IncomeFrom, IncomeTo, TaxPercent, ProgressiveAmount, EffectDate) values (@Name, @From, @To, @Percent, @Progressive, @Effect)",
-                    "@Name", u, "@From", b[0], "@To", b[1], "@Percent", b[2], "@Progressive", b[3], "@Effect", effect);
+            Pay.Salary(id, 20800000);
+            Pay.Exec("insert into tblOvertimeSetting (DayType, OvFrom, OvTo, OvValue, Description) values (@Type, @At17, @At22, 150, @U), (@Type, @At22, @At6, 200, @U)",
+                "@Type", type, "@At17", band.AddHours(17), "@At22", band.AddHours(22), "@At6", band.AddHours(6), "@U", u);
+            Pay.Exec("insert into tblCheckTime (EmployeeID, AttDate, AttStart, AttEnd, HolidayStatus) values (@ID, @Day, @Start, @End, @Type)",
+                "@ID", id, "@Day", day, "@Start", day.AddHours(8), "@End", day.AddHours(23), "@Type", type);
+            foreach (object[] b in new[] { new object[] { 0, 5000000, 5, 0 }, new object[] { 5000000, 30000000, 10, 250000 } })
+                Pay.Exec("insert into tblTaxSetting (TaxName, IncomeFrom, IncomeTo, TaxPercent, ProgressiveAmount, EffectDate) values (@U, @From, @To, @Percent, @Progressive, @Effect)",
+                    "@U", u, "@From", b[0], "@To", b[1], "@Percent", b[2], "@Progressive", b[3], "@Effect", new DateTime(year, 12, 1));
             try
             {
                 Pay.On("SalaryCalculation", f =>
@@ -409,10 +414,15 @@ namespace TALTETRA.Tests
                     Pay.Pick(f, id);
                     Calculate(f, 12, year);
                     DataRow p = Payroll(id, 12, year);
-                    Assert.Equal(new[] { 10000000m, 750000m, 9250000m }, new[] { (decimal)p["TaxableIncome"], (decimal)p["IncomeTax"], (decimal)p["NetIncome"] });
+                    Assert.Equal(new[] { 950000m, 21750000m, 1925000m, 19825000m },
+                        new[] { "Overtime", "TaxableIncome", "IncomeTax", "NetIncome" }.Select(c => (decimal)p[c]));
                 });
             }
-            finally { Pay.Exec("delete from tblTaxSetting where TaxName = @Name", "@Name", u); }
+            finally
+            {
+                Pay.Exec("delete from tblOvertimeSetting where Description = @U", "@U", u);
+                Pay.Exec("delete from tblTaxSetting where TaxName = @U", "@U", u);
+            }
         }
 
         [Fact]

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using TALTETRA.Component;
 using TALTETRA.Component.Framework;
 using TALTETRA.Component.MainFrame;
 using Xunit;
@@ -168,6 +167,7 @@ namespace TALTETRA.Tests
             Assert.Contains("The data has been saved.", Press("btnFWSave"));
             using (Image photo = Image.FromStream(new MemoryStream((byte[])Saved("tblHR_Candidate", "CandidateID", id)["Photo"])))
                 Assert.Equal(new Size(4, 3), photo.Size);
+            File.Delete(file);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control control)
@@ -223,6 +223,8 @@ namespace TALTETRA.Tests
             Open("RecruitmentTerm", "Recruitment terms");
             Assert.Equal("Recruitment terms", form.Text);
             Assert.Equal("Sales", List.Select("RecruitmentID = '" + a + "'")[0]["DepartmentName"]);
+            GridView grid = F<GridView>("grvRecruitmentList");
+            Assert.Equal(grid.GetDataRow(grid.FocusedRowHandle)["Sex"], F<LookUpEdit>("cbxSex").EditValue);
             Choose(b);
             Assert.Equal(b, F<TextEdit>("txtRecruitmentTermID").Text);
             Assert.Equal("Drivers", F<TextEdit>("txtRecruitmentName").Text);

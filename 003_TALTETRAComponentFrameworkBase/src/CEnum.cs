@@ -12,6 +12,7 @@ namespace TALTETRA.Component.Framework.Base
         MODIFY = 0x00000004,
         DELETE = 0x00000008,
         SHARERIGHT = 0x00000010,
+        Super = 0x0000003F,
         ADMIN = 0x00000020
     }
     public enum EActionState : int

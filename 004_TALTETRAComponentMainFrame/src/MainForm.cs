@@ -20,6 +20,7 @@ namespace TALTETRA.Component.MainFrame
             new[] { "MunMST", "TALTETRA.MasterData", "AllowanceSetting", "MunMST010", "TALTETRA.MasterData", "OvertimeSetting", "MunMST020", "TALTETRA.MasterData", "TaxSetting", "MunMST030" },
             new[] { "MunPAY", "TALTETRA.Payroll", "Adjustment", "MunPAY010", "TALTETRA.Payroll", "Allowance", "MunPAY020", "TALTETRA.Payroll", "SalaryCalculation", "MunPAY030", "TALTETRA.Payroll", "SalaryUnlock", "MunPAY040" },
             new[] { "MunRCM", "TALTETRA.Recruitment", "CandidateInfor", "MunRCM010", "TALTETRA.Recruitment", "InterviewResult", "MunRCM020", "TALTETRA.Recruitment", "RecruitmentTerm", "MunRCM030" },
+            new[] { "MunTAT", "TALTETRA.TimeAttendance", "IOApproval", "MunTAT010", "TALTETRA.TimeAttendance", "ImportWorkingSchedule", "MunTAT020", "TALTETRA.TimeAttendance", "ModifyTAData", "MunTAT030" },
             new[] { "MunUPD", "TALTETRA.Update", "ImportData", "MunUPD010" },
         };
 

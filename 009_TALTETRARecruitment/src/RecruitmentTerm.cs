@@ -70,7 +70,8 @@ namespace TALTETRA.Recruitment
             try
             {
                 // The list is loaded first, so the editors are already bound to the current row
-                // when the lookup sources and their starting value of 0 are assigned below.
+                // when the lookup sources and their starting value of 0 are assigned below; the
+                // current row is then shown again.
                 if (loadRecruitmentList())
                 {
                     // Departments
@@ -107,6 +108,7 @@ namespace TALTETRA.Recruitment
                     //load Combobox Department
                     cbxDepartment.Properties.DataSource = dtDepartment;
                     cbxDepartment.EditValue = 0;
+                    ((CurrencyManager)this.BindingContext[dtRecruitmentList]).Refresh();
                 }
             }
             catch (Exception ex)

@@ -759,7 +759,7 @@ namespace TALTETRA.TimeAttendance
             this.m_dvGroup = null;
             this.nUserRights = 0L;
             this.InitializeComponent();
-            ControlCollection collection = base.Controls;
+            Control.ControlCollection collection = base.Controls;
             // Replaces the designer placeholder captions, such as "label1", with the localized
             // labels.
             UIMessage.LoadLableName(ref collection);
@@ -1185,7 +1185,7 @@ namespace TALTETRA.TimeAttendance
         {
             try
             {
-                ControlCollection collection;
+                Control.ControlCollection collection;
                 if (this.validateOption())
                 {
                     this.Cursor = Cursors.WaitCursor;

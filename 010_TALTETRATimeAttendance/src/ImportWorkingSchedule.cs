@@ -235,7 +235,7 @@ namespace TALTETRA.TimeAttendance
         private void xbePath_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             string strFileForExcel = "";
-            CUtilityExcel.OpenDialogExcelFile("Choose Excel file to import...", ref strFileForExcel);
+            CUtilityExcel.OpenDialogExcelFile("Choose Excel file to import...", out strFileForExcel);
             xbePath.Text = strFileForExcel;
             // Set focus to button submit
             btnImport.Focus();
@@ -279,7 +279,7 @@ namespace TALTETRA.TimeAttendance
                 lblEmpID.Text = "EmployeeID: " + objValue[intRow, COL_EMPLOYEEID].ToString();
                 // Lets the UI repaint during the long loop, which runs on the UI thread. Other
                 // events, including another Import click, can also run here.
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 // Data columns start at array index 5. The first columns hold the employee ID at
                 // COL_EMPLOYEEID and other fields that are not imported.
                 for (int intCol = 5; intCol <= objValue.GetUpperBound(1); intCol++)

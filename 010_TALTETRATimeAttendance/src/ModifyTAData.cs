@@ -12,7 +12,6 @@ using TALTETRA.Component.Framework.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using TALTETRA.Common;
 using TALTETRA.CommonForm;
-using TALTETRA.Component.Utility;
 
 
 
