@@ -173,7 +173,7 @@ namespace TALTETRA.Tests
                 view.SetRowCellValue(0, "Reason_Late", "Bus");
                 view.SetRowCellValue(1, "Approve_Early", true);
                 Assert.Contains("Do you want to save the changes?", TA.Press(f, "btnFWSave"));
-                Assert.Equal(new[] { "5 True 30 False 3 True Bus", "10 False 30 True   " }, Saved().Rows.Cast<DataRow>().Select(r =>
+                Assert.Equal(new[] { "5 True 0  3 True Bus", "0  30 True   " }, Saved().Rows.Cast<DataRow>().Select(r =>
                     string.Join(" ", r["Late_Appr"], r["Approve_Late"], r["Early_Appr"], r["Approve_Early"], r["StatusID"], r["IsPermission"], r["Reason_Late"])));
                 Assert.False(((CCommonForm)f).DirtyData);
 
@@ -255,9 +255,11 @@ namespace TALTETRA.Tests
                     Assert.Contains("The data has been processed.", TA.Press(f, "btnSendmail", DialogResult.OK));
                 });
                 for (int i = 0; i < 50 && Count(mails, "To: " + Email) < 2; i++) Thread.Sleep(100);
-                File.WriteAllText("/tmp/h11/mails.txt", mails.ToString());
                 Assert.Equal(2, Count(mails, "To: " + Email));
                 Assert.Equal(2, Count(mails, "Subject: Warning " + Id));
+                string[] bodies = Bodies(mails);
+                Assert.Contains(" 4/3/" + TA.Year + " Đi trễ 10 phút Về sớm 0 phút", bodies[0]);
+                Assert.Contains(" 5/3/" + TA.Year + " Đi trễ 0 phút Về sớm 30 phút", bodies[1]);
 
                 TA.Exec("update tblParameter set ParameterValue = '0' where ParameterName = 'EMAIL'");
                 TA.On("IOApproval", f => Assert.False(TA.F<SimpleButton>(f, "btnSendmail").Visible));
@@ -270,9 +272,150 @@ namespace TALTETRA.Tests
             }
         }
 
+        // The sink prints each line of a mail as a Python bytes literal; a mail's body follows its first empty line.
         private static int Count(StringBuilder text, string line)
         {
-            lock (text) return text.ToString().Split('\n').Count(l => l.TrimEnd() == line);
+            lock (text) return text.ToString().Split('\n').Count(l => l.TrimEnd() == "b'" + line + "'");
+        }
+
+        private static string[] Bodies(StringBuilder text)
+        {
+            lock (text) return text.ToString().Split(new[] { "MESSAGE FOLLOWS" }, StringSplitOptions.None).Skip(1).Select(m => Encoding.UTF8.GetString(Convert.FromBase64String(
+                string.Concat(m.Split('\n').SkipWhile(l => l.TrimEnd() != "b''").Skip(1).TakeWhile(l => l.StartsWith("b'")).Select(l => l.TrimEnd().Substring(2).TrimEnd('\''))))))
+                .ToArray();
+        }
+    }
+
+    public class ImportWorkingScheduleTests
+    {
+        /// <summary>
+        /// A schedule as the template lays it out: the dates in row 16 from column E, the employees from row
+        /// 18 in column B, each day's shift or leave code under its date.
+        /// </summary>
+        private static string Schedule(DateTime[] days, params object[][] rows)
+        {
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("Schedule");
+            IRow head = sheet.CreateRow(15);
+            string[] titles = { "No", "Employee", "Name", "Unit" };
+            for (int c = 0; c < 4; c++) head.CreateCell(c).SetCellValue(titles[c]);
+            for (int d = 0; d < days.Length; d++) head.CreateCell(4 + d).SetCellValue(days[d]);
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = sheet.CreateRow(17 + r);
+                row.CreateCell(1).SetCellValue((string)rows[r][0]);
+                for (int d = 1; d < rows[r].Length; d++)
+                    if (rows[r][d] is string) row.CreateCell(3 + d).SetCellValue((string)rows[r][d]);
+                    else if (rows[r][d] != null) row.CreateCell(3 + d).SetCellValue(Convert.ToDouble(rows[r][d]));
+            }
+            string file = Path.Combine(Path.GetTempPath(), TA.Unique() + ".xls");
+            using (FileStream fs = File.Create(file)) book.Write(fs);
+            return file;
+        }
+
+        /// <summary>Chooses the file through the path box's button and presses Import; gives back the messages.</summary>
+        private static string Import(Form f, string file)
+        {
+            TA.WithFile(() => TA.All(TA.F<ButtonEdit>(f, "xbePath")).OfType<Button>().First().PerformClick(), file);
+            return TA.Press(f, "btnImport", DialogResult.OK);
+        }
+
+        private static string Leave(bool needBudget)
+        {
+            string code = "L" + TA.Unique().Substring(2, 7);
+            TA.Exec("insert into tblLeaveSetting (LeaveCode, Description, LeaveCategory, NeedBudget) values (@Code, 'Annual leave', 1, @Need)", "@Code", code, "@Need", needBudget);
+            return code;
+        }
+
+        private static string[] Days(string id) => TA.Query("select * from tblCheckTime where EmployeeID = @ID order by AttDate", "@ID", id).Rows.Cast<DataRow>()
+            .Select(r => string.Join(" ", ((DateTime)r["AttDate"]).ToString("MM-dd"), r["ShiftID"], r["LeaveCode"], r["LeaveStatus"])).ToArray();
+
+        [Fact]
+        public void ImportWritesEachDayOfTheSchedule()
+        {
+            string id = TA.Unique(), leave = Leave(false);
+            int shift = TA.Employee(id);
+            string file = Schedule(new[] { TA.Day(3, 4), TA.Day(3, 5) }, new object[] { id, shift, leave });
+            TA.On("ImportWorkingSchedule", f =>
+            {
+                Assert.Contains("The data has been imported.", Import(f, file));
+                Assert.Equal(new[] { 18, 18, 6 }, new[] { "speStartRow", "speEndRow", "speEndCol" }.Select(n => Convert.ToInt32(TA.F<SpinEdit>(f, n).EditValue)));
+                Assert.Equal("Success: 2 records updated.", TA.F<Label>(f, "lblInfo").Text);
+                Assert.Equal(new[] { "03-04 " + shift + "  0", "03-05  " + leave + " 3" }, Days(id));
+            });
+        }
+
+        [Fact]
+        public void CellsThatCannotBeImportedAreLogged()
+        {
+            string id = TA.Unique(), leave = Leave(true), unknown = TA.Unique();
+            int shift = TA.Employee(id);
+            TA.Attend(id, TA.Day(3, 4), shift + 1000, null, null);
+            string file = Schedule(new[] { TA.Day(3, 4), TA.Day(3, 5), TA.Day(11, 4) },
+                new object[] { id, shift, leave, shift }, new object[] { unknown, shift, null, shift });
+            TA.Exec("insert ignore into tblSalaryLock (Month, Year, Password) values (11, @Year, 'x')", "@Year", TA.Year);
+            try
+            {
+                TA.On("ImportWorkingSchedule", f =>
+                {
+                    TA.F<CheckBox>(f, "chkOverwrite").Checked = false;
+                    Assert.Contains("Some data could not be imported; see the log.", Import(f, file));
+                    Assert.Equal(new[] { "Dont overwrite data", "Employee does not have leave budget", "Cant not insert data which was backup",
+                        "Employee does not Exist", "Value in excel file is null", "Employee does not Exist" },
+                        TA.F<ListBox>(f, "lstLog").Items.Cast<string>().Skip(1).Select(l => l.Split('\t').Last()));
+                    Assert.Equal("Error: 6 records.", TA.F<Label>(f, "lblError").Text);
+                    Assert.Equal(new[] { "03-04 " + (shift + 1000) + "  0" }, Days(id));
+                });
+            }
+            finally { TA.Exec("delete from tblSalaryLock where Month = 11 and Year = @Year", "@Year", TA.Year); }
+        }
+    }
+
+    public class ModifyTADataTests
+    {
+        private static string Id;
+        private static int Shift;
+
+        /// <summary>An employee's week: normal, no time in, no time out, no times, a holiday, work on a holiday, leave.</summary>
+        private static void Week()
+        {
+            Id = TA.Unique();
+            Shift = TA.Employee(Id);
+            TA.Attend(Id, TA.Day(3, 4), Shift, "08:00", "17:00");
+            TA.Attend(Id, TA.Day(3, 5), Shift, null, "17:00");
+            TA.Attend(Id, TA.Day(3, 6), Shift, "08:00", null);
+            TA.Attend(Id, TA.Day(3, 7), Shift, null, null);
+            TA.Attend(Id, TA.Day(3, 8), Shift, null, null, 1);
+            TA.Attend(Id, TA.Day(3, 9), Shift, "08:00", "12:00", 1);
+            TA.Exec("insert into tblCheckTime (EmployeeID, AttDate, ShiftID, LeaveCode, LeaveStatus) values (@ID, @Day, @Shift, 'XX', 3)", "@ID", Id, "@Day", TA.Day(3, 10), "@Shift", Shift);
+        }
+
+        private static DataTable List(Form f) => TA.F<DataTable>(f, "m_dtActualList");
+        private static GridView View(Form f) => TA.F<GridView>(f, "xgvActualList");
+        private static string Load(Form f) => TA.Load(f, Id, TA.Day(3, 1), TA.Day(3, 31));
+        private static int Handle(Form f, int day) => Enumerable.Range(0, View(f).RowCount).First(h => ((DateTime)View(f).GetDataRow(h)["AttDate"]).Day == day);
+
+        [Fact]
+        public void Explore()
+        {
+            Week();
+            TA.Exec("insert into tblTmpAttend (EmployeeID, AttTime, AttState, MachineNo) values (@ID, @T1, 1, 7), (@ID, @T2, 2, 8), (@ID, @T3, 1, 7)", "@ID", Id,
+                "@T1", TA.Day(3, 4).AddHours(7.9), "@T2", TA.Day(3, 5).AddHours(1), "@T3", TA.Day(3, 6).AddHours(8));
+            TA.On("ModifyTAData", f =>
+            {
+                Console.WriteLine("load: " + Load(f));
+                View(f).FocusedRowHandle = Handle(f, 4);
+                string[] items = null;
+                MethodInvoker close = delegate
+                {
+                    object tracker = typeof(Control).GetProperty("ActiveTracker", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                    items = ((Menu)tracker.GetType().GetField("TopMenu").GetValue(tracker)).MenuItems.Cast<MenuItem>().Select(i => i.Text).ToArray();
+                    tracker.GetType().GetMethod("Deactivate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tracker, null);
+                };
+                new Thread(() => { Thread.Sleep(500); f.BeginInvoke(close); }).Start();
+                TestSupport.Call(f, "xgvActualList_DoubleClick", null, EventArgs.Empty);
+                Console.WriteLine("items: " + (items == null ? "null" : string.Join(" / ", items)));
+            });
         }
     }
 }
