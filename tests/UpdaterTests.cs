@@ -100,6 +100,10 @@ namespace TALTETRA.Tests
         /// </summary>
         private static List<string> Run(Action<UpdateTALTETRASystem> act, out int started)
         {
+            // Upload leaves ClientDownloadInfo.txt open until its stream is finalized; a new
+            // update.exe process would find it closed, so finalize before each run.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             List<int> before = MainPrograms();
             List<string> shown = TestSupport.Answer(() =>
             {
