@@ -23,6 +23,7 @@ INSERT INTO tblUIMessage (MessageKey, LanguageID, MessageText) VALUES
 ('btnFWReset', 0, 'Reset'),
 ('btnFWClose', 0, 'Close'),
 ('btnExport', 0, 'Export'),
+('MunHOM', 0, 'Home'),
 ('MunHOM010', 0, 'Clock'),
 ('MunFile', 0, 'File'),
 ('MunExit', 0, 'Exit');
