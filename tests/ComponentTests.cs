@@ -51,6 +51,32 @@ namespace TALTETRA.Tests
             form.Close();
         }
 
+        [Theory]
+        [InlineData("TALTETRA.MasterData", "OvertimeSetting")]
+        [InlineData("TALTETRA.DeclareSI", "SI3AApproval")]
+        [InlineData("TALTETRA.Recruitment", "InterviewResult")]
+        public void TheCommandBarLiesAlongTheBottomAndEachOfItsButtonsTakesAClick(string strAssembly, string strScreen)
+        {
+            Form form = TestSupport.Open<Form>(strAssembly, strScreen, strScreen);
+            try
+            {
+                Panel bar = TestSupport.Field<Panel>(form, "pnlFWCommand");
+                Label line = TestSupport.Field<Label>(form, "lblFWDecorateingLine");
+                Assert.Equal(new System.Drawing.Rectangle(0, form.ClientSize.Height - bar.Height - line.Height, form.ClientSize.Width, bar.Height), bar.Bounds);
+                Assert.Equal(form.ClientSize.Height, line.Bottom);
+                foreach (string strButton in new[] { "btnFWAdd", "btnFWSave", "btnFWDelete", "btnFWReset", "btnExport", "btnFWClose" })
+                {
+                    Control button = TestSupport.Field<Control>(form, strButton);
+                    if (!button.Visible) continue;
+                    System.Drawing.Point center = form.PointToClient(button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2)));
+                    Control hit = form.GetChildAtPoint(center, GetChildAtPointSkip.Invisible);
+                    while (hit != null && hit != button) hit = hit.GetChildAtPoint(hit.PointToClient(form.PointToScreen(center)), GetChildAtPointSkip.Invisible);
+                    Assert.True(hit == button, strScreen + ": " + strButton + " is covered");
+                }
+            }
+            finally { TestSupport.Answer(() => form.Close(), DialogResult.OK); }
+        }
+
         [Fact]
         public void LoadLableNameCaptionsKnownNamesAndLeavesOthers()
         {

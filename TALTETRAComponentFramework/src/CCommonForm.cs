@@ -34,7 +34,7 @@ namespace TALTETRA.Component.Framework
             {
                 buttons[i].Name = names[i];
                 buttons[i].Text = texts[i];
-                buttons[i].Size = new Size(90, 28);
+                buttons[i].Size = new Size(80, 28);
                 buttons[i].Dock = DockStyle.Left;
                 pnlFWCommand.Controls.Add(buttons[i]);
             }
@@ -49,11 +49,14 @@ namespace TALTETRA.Component.Framework
             pnlFWCommand.Name = "pnlFWCommand";
             pnlFWCommand.Padding = new Padding(4);
             pnlFWCommand.Size = new Size(600, 38);
+            pnlFWCommand.Dock = DockStyle.Bottom;
             lblFWDecorateingLine.Name = "lblFWDecorateingLine";
             lblFWDecorateingLine.BorderStyle = BorderStyle.Fixed3D;
             lblFWDecorateingLine.Size = new Size(600, 2);
-            Controls.Add(lblFWDecorateingLine);
+            lblFWDecorateingLine.Dock = DockStyle.Bottom;
             Controls.Add(pnlFWCommand);
+            Controls.Add(lblFWDecorateingLine);
+            ClientSize = new Size(600, 400);
 
             btnFWAdd.Click += delegate { OnAdd(); };
             btnFWSave.Click += delegate { OnSave(); };
