@@ -470,6 +470,29 @@ namespace TALTETRA.Tests
         }
 
         [Fact]
+        public void DatesTypedIntoEmptyBoxesOrPickedAreSavedAsDaysAndAmountsKeepEveryDigit()
+        {
+            int course = Course("Typing " + Unique());
+            string emp = Employee("Trainee Seven", Day);
+            Open("Internaltraining", emp);
+            Enter("cbxTraniningCourse", course);
+            Enter("txtPlace", "Hall T");
+            DateTimePicker from = (DateTimePicker)F<Control>("dtpFromDate").Controls[0];
+            from.Value = Day.AddHours(15).AddMinutes(22);
+            TestSupport.Call(from, "OnLeave", EventArgs.Empty);
+            foreach (string[] typed in new[] { new[] { "dtpTodate", "15/03/2024" }, new[] { "dtpCommitFrom", "16/03/2024" },
+                new[] { "dtpCommitTo", "16/03/25" }, new[] { "txtComAmount", "1500000" } })
+            {
+                Control box = F<Control>(typed[0]).Controls[0];
+                TestSupport.Type(box, typed[1]);
+                TestSupport.Call(box, "OnLeave", EventArgs.Empty);
+            }
+            Save();
+            Assert.Equal(new object[] { Day, new DateTime(2024, 3, 15), new DateTime(2024, 3, 16), new DateTime(2025, 3, 16), 1500000m },
+                Saved("tblInternalTraining", emp).Only().Of("FromDate", "ToDate", "CommitFrom", "CommitTo", "ComAmount"));
+        }
+
+        [Fact]
         public void DeleteAsksAndSaveDeletesTheSelectedCourses()
         {
             int course = Course("Welding " + Unique());

@@ -6,6 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -339,6 +341,32 @@ namespace TALTETRA.Tests
                 Press(form, "btnFWSave");
                 Assert.Equal(new object[] { shift, At(12), At(13), 1m }, Values(Assert.Single(Saved("tblOverTimeDeducted", u).Rows.Cast<DataRow>()),
                     "ShiftID", "DeductedStart", "DeductedEnd", "DeductedValue"));
+            });
+        }
+
+        [Fact]
+        public void TimesTypedIntoTheEmptyCellsOfANewBandAreSaved()
+        {
+            string u = Unique();
+            On(form =>
+            {
+                Press(form, "btnOvertimeAdd");
+                Set(Last(form, BANDS), "OvValue", 200, "Description", u);
+                GridView view = TestSupport.Field<GridView>(form, "grvOvertimeSetting");
+                GridControl grid = TestSupport.Field<GridControl>(form, "grdOvertimeSetting");
+                view.FocusedRowHandle = view.RowCount - 1;
+                foreach (string[] typed in new[] { new[] { "OvFrom", "17:00" }, new[] { "OvTo", "21:30" } })
+                {
+                    // The first key opens the cell's editor, which takes the rest.
+                    view.FocusedColumn = view.Columns.Cast<GridColumn>().Single(c => c.FieldName == typed[0]);
+                    TestSupport.Type(grid.Controls.OfType<DataGridView>().Single(), typed[1].Substring(0, 1));
+                    Control editor = grid.Controls.OfType<BaseEdit>().Single(e => e.Visible).Controls[0];
+                    TestSupport.Type(editor, typed[1].Substring(1));
+                    TestSupport.Key(editor, Keys.Enter);
+                }
+                Press(form, "btnFWSave");
+                DataRow saved = Saved("tblOvertimeSetting", u).Rows[0];
+                Assert.Equal(new[] { new TimeSpan(17, 0, 0), new TimeSpan(21, 30, 0) }, new[] { ((DateTime)saved["OvFrom"]).TimeOfDay, ((DateTime)saved["OvTo"]).TimeOfDay });
             });
         }
 

@@ -232,7 +232,7 @@ namespace DevExpress.XtraEditors
             TextBox b = Box; RepositoryItemTextEdit tp = TP;
             if (b == null || tp == null) return;
             b.ReadOnly = tp.ReadOnly;
-            b.MaxLength = tp.MaxLength > 0 ? tp.MaxLength : 32767;
+            b.MaxLength = tp.MaxLength > 0 && !tp.Mask.IsNumeric ? tp.MaxLength : 32767;
             b.TextAlign = Align;
         }
         internal override void OnInnerLeave()
@@ -404,6 +404,9 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateItem() { return new RepositoryItemDateEdit(); }
         DateTimePicker Picker { get { return (DateTimePicker)inner; } }
         string Fmt { get { return (props != null ? props.DateFormat : null) ?? "dd/MM/yyyy"; } }
+        string typed;   // text typed into an empty editor or over a grid cell, read on Enter or on leaving
+        // A date editor gives the date alone; a time editor keeps its time.
+        System.DateTime Picked { get { return props is RepositoryItemTimeEdit ? Picker.Value : Picker.Value.Date; } }
         internal override Control CreateInner()
         {
             DateTimePicker d = new DateTimePicker();
@@ -413,20 +416,26 @@ namespace DevExpress.XtraEditors
             {
                 if (quiet > 0) return;
                 if (ReadOnlyProp) { RefreshDisplay(); return; }
-                SetValue(d.Value, false, true);
+                typed = null;
+                SetValue(Picked, false, true);
                 d.CustomFormat = Fmt;
             };
             d.CloseUp += delegate
             {
                 if (quiet > 0) return;
-                if (!(EditValue is System.DateTime) && !ReadOnlyProp) SetValue(d.Value, true, true);
+                if (!(EditValue is System.DateTime) && !ReadOnlyProp) SetValue(Picked, true, true);
                 if (modified) CommitUser();
                 RaisePopupClosed();
             };
             d.KeyDown += delegate(object s, KeyEventArgs e)
             {
-                if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && !ReadOnlyProp) { SetValue(null, true, true); e.Handled = true; }
+                if (e.KeyCode == Keys.Back && typed != null) { ShowTyped(typed.Length > 1 ? typed.Substring(0, typed.Length - 1) : null); e.Handled = true; }
+                else if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && !ReadOnlyProp) { SetValue(null, true, true); e.Handled = true; }
+                else if (e.KeyCode == Keys.Enter) EndTyping();
             };
+            // The picker has no part to type into while it is empty: the typed text is kept here.
+            d.KeyPress += delegate(object s, KeyPressEventArgs e) { if (typed != null || !(EditValue is System.DateTime)) TypeChar(e.KeyChar); };
+            d.Leave += delegate { EndTyping(); };
             return d;
         }
         internal override void Apply()
@@ -438,6 +447,7 @@ namespace DevExpress.XtraEditors
         {
             System.DateTime d;
             DateTimePicker p = Picker;
+            typed = null;
             if (v is System.DateTime || (v is string && System.DateTime.TryParse((string)v, out d)))
             {
                 d = v is System.DateTime ? (System.DateTime)v : System.DateTime.Parse((string)v);
@@ -447,6 +457,44 @@ namespace DevExpress.XtraEditors
                 p.Value = d;
             }
             else p.CustomFormat = " ";
+            p.Invalidate();   // a new format alone does not repaint the picker
+        }
+        internal override void TypeChar(char c)
+        {
+            if (!ReadOnlyProp && (char.IsDigit(c) || "/.-: ".IndexOf(c) >= 0)) ShowTyped(typed + c);
+        }
+        void ShowTyped(string s)
+        {
+            typed = s;
+            Picker.CustomFormat = s == null ? " " : "'" + s + "'";
+            Picker.Invalidate();
+        }
+        void EndTyping()
+        {
+            if (typed != null) SetValue(ParseTyped(typed), true, true);
+        }
+        // The typed numbers in the order of the format's parts ("15/03/2021", "17:00"); a date needs
+        // day, month and year, a time's missing parts are 0; null when they make no date.
+        object ParseTyped(string s)
+        {
+            string[] nums = s.Split(new[] { '/', '.', '-', ':', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            System.DateTime b = Picker.Value;
+            int[] parts = { b.Year, b.Month, b.Day, 0, 0, 0 };
+            string order = "", keys = "yMdHms";
+            foreach (char c in Fmt.Replace('h', 'H'))
+                if (keys.IndexOf(c) >= 0 && order.IndexOf(c) < 0) order += c;
+            if (nums.Length > order.Length) return null;
+            for (int i = 0; i < order.Length; i++)
+            {
+                int k = keys.IndexOf(order[i]);
+                if (i >= nums.Length) { if (k < 3) return null; continue; }
+                if (!int.TryParse(nums[i], out parts[k])) return null;
+            }
+            try
+            {
+                return new System.DateTime(CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(parts[0]), parts[1], parts[2], parts[3], parts[4], parts[5]);
+            }
+            catch (ArgumentOutOfRangeException) { return null; }
         }
         internal override string GetText() { return EditValue is System.DateTime ? Picker.Text : ""; }
         internal override void SetText(string s)
