@@ -2,7 +2,7 @@
 DELIMITER //
 
 -- EducationStatistic: head count of the working employees by department and section, by education
--- level or by age group, with each group's share of the total in %.
+-- level or by age group, with each group's share of the total as a fraction (the grid shows it in %).
 CREATE PROCEDURE sp_HR_StatisticTypeList()
 BEGIN
   SELECT 0 AS StatisticTypeID, 'Education' AS StatisticType
@@ -12,13 +12,13 @@ END //
 CREATE PROCEDURE sp_HR_Statistic_Education()
 BEGIN
   SELECT x.DepartmentName, x.SectionName, x.TotalEmp, x.Male, x.Female, x.Unknow,
-    x.Doctor, ROUND(100 * x.Doctor / x.TotalEmp, 2) AS DoctorPer,
-    x.Master, ROUND(100 * x.Master / x.TotalEmp, 2) AS MasterPer,
-    x.University, ROUND(100 * x.University / x.TotalEmp, 2) AS UniversityPer,
-    x.College, ROUND(100 * x.College / x.TotalEmp, 2) AS CollegePer,
-    x.Intermediate, ROUND(100 * x.Intermediate / x.TotalEmp, 2) AS IntermediatePer,
-    x.HightSchool, ROUND(100 * x.HightSchool / x.TotalEmp, 2) AS HightSchoolPer,
-    x.UnderHSchool, ROUND(100 * x.UnderHSchool / x.TotalEmp, 2) AS UnderHSchoolPer
+    x.Doctor, ROUND(x.Doctor / x.TotalEmp, 4) AS DoctorPer,
+    x.Master, ROUND(x.Master / x.TotalEmp, 4) AS MasterPer,
+    x.University, ROUND(x.University / x.TotalEmp, 4) AS UniversityPer,
+    x.College, ROUND(x.College / x.TotalEmp, 4) AS CollegePer,
+    x.Intermediate, ROUND(x.Intermediate / x.TotalEmp, 4) AS IntermediatePer,
+    x.HightSchool, ROUND(x.HightSchool / x.TotalEmp, 4) AS HightSchoolPer,
+    x.UnderHSchool, ROUND(x.UnderHSchool / x.TotalEmp, 4) AS UnderHSchoolPer
   FROM (SELECT d.DepartmentName, s.SectionName, COUNT(*) AS TotalEmp,
           SUM(p.Sex <=> 1) AS Male, SUM(p.Sex <=> 0) AS Female, SUM(p.Sex IS NULL) AS Unknow,
           SUM(p.EducationLevelID <=> 1) AS Doctor, SUM(p.EducationLevelID <=> 2) AS Master,
@@ -37,12 +37,12 @@ END //
 CREATE PROCEDURE sp_HR_Statistic_Age()
 BEGIN
   SELECT x.DepartmentName, x.SectionName, x.TotalEmp, x.Male, x.Female, x.Unknow,
-    x.Under18, ROUND(100 * x.Under18 / x.TotalEmp, 2) AS Under18Per,
-    x.From18_30, ROUND(100 * x.From18_30 / x.TotalEmp, 2) AS From18_30Per,
-    x.From31_40, ROUND(100 * x.From31_40 / x.TotalEmp, 2) AS From31_40Per,
-    x.From41_50, ROUND(100 * x.From41_50 / x.TotalEmp, 2) AS From41_50Per,
-    x.From51_60, ROUND(100 * x.From51_60 / x.TotalEmp, 2) AS From51_60Per,
-    x.Over60, ROUND(100 * x.Over60 / x.TotalEmp, 2) AS Over60Per
+    x.Under18, ROUND(x.Under18 / x.TotalEmp, 4) AS Under18Per,
+    x.From18_30, ROUND(x.From18_30 / x.TotalEmp, 4) AS From18_30Per,
+    x.From31_40, ROUND(x.From31_40 / x.TotalEmp, 4) AS From31_40Per,
+    x.From41_50, ROUND(x.From41_50 / x.TotalEmp, 4) AS From41_50Per,
+    x.From51_60, ROUND(x.From51_60 / x.TotalEmp, 4) AS From51_60Per,
+    x.Over60, ROUND(x.Over60 / x.TotalEmp, 4) AS Over60Per
   FROM (SELECT d.DepartmentName, s.SectionName, COUNT(*) AS TotalEmp,
           SUM(a.Sex <=> 1) AS Male, SUM(a.Sex <=> 0) AS Female, SUM(a.Sex IS NULL) AS Unknow,
           COUNT(CASE WHEN a.Age < 18 THEN 1 END) AS Under18,

@@ -826,7 +826,7 @@ namespace TALTETRA.Tests
             string dep = Staff();
             Open("EducationStatistic", null);
             Assert.True(F<GridControl>("grdAdjList").Visible);
-            Assert.Equal(new[] { 300, 100, 100, 100, 100, 3333, 0, 100, 3333 }, Counts("grdAdjList", dep,
+            Assert.Equal(new[] { 300, 100, 100, 100, 100, 33, 0, 100, 33 }, Counts("grdAdjList", dep,
                 "TotalEmp", "Male", "Female", "Unknow", "Doctor", "DoctorPer", "Master", "University", "UniversityPer"));
         }
 
@@ -837,7 +837,7 @@ namespace TALTETRA.Tests
             Open("EducationStatistic", null);
             F<LookUpEdit>("cbxStatisticType").EditValue = 1;
             Assert.Equal(new[] { true, false }, new[] { F<GridControl>("grdStatisticAge").Visible, F<GridControl>("grdAdjList").Visible });
-            Assert.Equal(new[] { 300, 0, 100, 0, 100, 3333, 0, 0 }, Counts("grdStatisticAge", dep,
+            Assert.Equal(new[] { 300, 0, 100, 0, 100, 33, 0, 0 }, Counts("grdStatisticAge", dep,
                 "TotalEmp", "Under18", "From18_30", "From31_40", "From41_50", "From41_50Per", "From51_60", "Over60"));
         }
 
@@ -849,7 +849,7 @@ namespace TALTETRA.Tests
             F<LookUpEdit>("cbxStatisticType").EditValue = 1;
             List<string> sheet = Export();
             Assert.Contains("Under 18|Under 18 (%)|18 - 30", sheet[0]);
-            Assert.Equal(dep + "||3|1|1|0|0|1|33.33|0|0|1|33.33|0|0|0|0|1", sheet.Single(r => r.StartsWith(dep + "|")));
+            Assert.Equal(dep + "||3|1|1|0|0|1|0.3333|0|0|1|0.3333|0|0|0|0|1", sheet.Single(r => r.StartsWith(dep + "|")));
         }
     }
 

@@ -525,9 +525,16 @@ namespace TALTETRA.Tests
         public void DeleteAsksForASelectionThenDeletesAndLogsTheSelectedRows()
         {
             string u = Unique();
+            int other = NewKey("tblWorkingShift", "ShiftID", "ShiftName", "Other " + u);
             int shift = NewShift(u), since = LastLog();
-            On(form => Delete(form, "grvTableEditor", "m_dtTableData", "ShiftID", shift, () => Assert.Single(Shift(shift).Rows)));
+            // Sorted newest first, the grid shows the shift where the table holds another row.
+            On(form =>
+            {
+                Rows(form).DefaultView.Sort = "ShiftID DESC";
+                Delete(form, "grvTableEditor", "m_dtTableData", "ShiftID", shift, () => Assert.Single(Shift(shift).Rows));
+            });
             Assert.Empty(Shift(shift).Rows);
+            Assert.Single(Shift(other).Rows);
             Assert.Equal(new object[] { "Delete", "ShiftID", "[" + shift + "]" }, Values(Assert.Single(Log(since)), "Action", "KeyName", "OldValue"));
         }
 

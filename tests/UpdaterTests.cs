@@ -64,7 +64,7 @@ namespace TALTETRA.Tests
             return Directory.CreateDirectory(Path.Combine(m_objFtp.Root, strClient)).FullName;
         }
 
-        /// <summary>Puts TALTETRA.zip into the client folder: a program file, a template and DBFolder with a version and a script.</summary>
+        /// <summary>Puts TALTETRA.zip into the client folder: a program file, a template and DBFolder with a version and three scripts.</summary>
         private void Publish(string strFolder, string strPassword, string strVersion)
         {
             using (ZipFile zip = new ZipFile())
@@ -74,7 +74,9 @@ namespace TALTETRA.Tests
                 zip.AddEntry(m_strName + ".keep", "new");
                 zip.AddEntry("Templates/" + m_strName, "template");
                 zip.AddEntry("DBFolder/DBVersion.txt", strVersion);
-                zip.AddEntry("DBFolder/script.sql", "UPDATE tblUpdateInformation SET ClientID = CONCAT(ClientID, '-done')");
+                // the scripts run in name order, whatever order the folder lists them in
+                foreach (string strStep in new[] { "c", "b", "a" })
+                    zip.AddEntry("DBFolder/0" + strStep + "_step.sql", "UPDATE tblUpdateInformation SET ClientID = CONCAT(ClientID, '-" + strStep + "')");
                 zip.Save(Path.Combine(strFolder, "TALTETRA.zip"));
             }
         }
@@ -155,7 +157,7 @@ namespace TALTETRA.Tests
                 Assert.Equal("mine", File.ReadAllText(file + ".keep"));
                 Assert.Equal("template", File.ReadAllText(Path.Combine(Application.StartupPath, "Templates", m_strName)));
                 Assert.Equal(version, Configuration()["DatabaseVersion"]);
-                Assert.Equal(client + "-done", Configuration()["ClientID"]);
+                Assert.Equal(client + "-a-b-c", Configuration()["ClientID"]);
                 string[] lines = File.ReadAllLines(Path.Combine(folder, "ClientDownloadInfo.txt"));
                 Assert.Equal("Earlier client", lines[0]);
                 Assert.StartsWith("ClientName: " + company["ComAcronymName"] + "\tAddress: " + company["Address"] +

@@ -186,6 +186,7 @@ namespace update
                 if (Directory.Exists(DBPath))
                 {
                     string[] fileNames = Directory.GetFiles(DBPath);
+                    Array.Sort(fileNames, StringComparer.OrdinalIgnoreCase);
                     StreamReader fileOpen = new StreamReader(DBPath + "\\DBVersion.txt");
 
                     string newDBVersion = fileOpen.ReadLine().Trim();

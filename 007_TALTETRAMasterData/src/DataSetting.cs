@@ -595,8 +595,10 @@ namespace TALTETRA.MasterData
             {
                 if (UIMessage.ShowMessage(3, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    foreach (int nSelectedRow in nSelectedRows)
+                    // A handle is a place in the grid's (sorted) view: the row shown there is the one deleted.
+                    foreach (DataRow drSelected in Array.ConvertAll(nSelectedRows, grvTableEditor.GetDataRow))
                     {
+                        int nSelectedRow = m_dtTableData.Rows.IndexOf(drSelected);
                         m_dtTableData.Rows[nSelectedRow].RejectChanges();
                         string strSQLDelete = MakeDeleteQuery(m_dtTableData.Rows[nSelectedRow]);
                         this.DBEngine.exec(strSQLDelete);
