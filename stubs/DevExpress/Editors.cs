@@ -405,6 +405,7 @@ namespace DevExpress.XtraEditors
         DateTimePicker Picker { get { return (DateTimePicker)inner; } }
         string Fmt { get { return (props != null ? props.DateFormat : null) ?? "dd/MM/yyyy"; } }
         string typed;   // text typed into an empty editor or over a grid cell, read on Enter or on leaving
+        const string Separators = "/.-: ";   // what may stand between the typed numbers
         // A date editor gives the date alone; a time editor keeps its time.
         System.DateTime Picked { get { return props is RepositoryItemTimeEdit ? Picker.Value : Picker.Value.Date; } }
         internal override Control CreateInner()
@@ -461,7 +462,7 @@ namespace DevExpress.XtraEditors
         }
         internal override void TypeChar(char c)
         {
-            if (!ReadOnlyProp && (char.IsDigit(c) || "/.-: ".IndexOf(c) >= 0)) ShowTyped(typed + c);
+            if (!ReadOnlyProp && (char.IsDigit(c) || Separators.IndexOf(c) >= 0)) ShowTyped(typed + c);
         }
         void ShowTyped(string s)
         {
@@ -477,7 +478,7 @@ namespace DevExpress.XtraEditors
         // day, month and year, a time's missing parts are 0; null when they make no date.
         object ParseTyped(string s)
         {
-            string[] nums = s.Split(new[] { '/', '.', '-', ':', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] nums = s.Split(Separators.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             System.DateTime b = Picker.Value;
             int[] parts = { b.Year, b.Month, b.Day, 0, 0, 0 };
             string order = "", keys = "yMdHms";
