@@ -230,7 +230,7 @@ namespace TALTETRA.Tests
             CheckUp(emp, "Drop");
             Open("Health", emp);
             Press("btnFWAdd");
-            Focus("grvHealthList", 1);
+            Focus("grvHealthList", Array.IndexOf(List().Column("HospitalName"), "Drop"));
             Press("btnFWDelete", DialogResult.No);
             Assert.Equal(3, List().Column("HospitalName").Length);
             Assert.Contains("Do you want to delete the selected data?", Press("btnFWDelete", DialogResult.Yes));
