@@ -102,10 +102,6 @@ namespace TALTETRA.Tests
         /// </summary>
         private static List<string> Run(Action<UpdateTALTETRASystem> act, out int started)
         {
-            // Upload leaves ClientDownloadInfo.txt open until its stream is finalized; a new
-            // update.exe process would find it closed, so finalize before each run.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             List<int> before = MainPrograms();
             List<string> shown = TestSupport.Answer(() =>
             {
@@ -162,6 +158,7 @@ namespace TALTETRA.Tests
                 Assert.Equal("Earlier client", lines[0]);
                 Assert.StartsWith("ClientName: " + company["ComAcronymName"] + "\tAddress: " + company["Address"] +
                     "\tPhone: " + company["PhoneNumber"] + "\tUpdate time: ", lines[1]);
+                Assert.Equal(lines, File.ReadAllLines(Path.Combine(Application.StartupPath, "ClientDownloadInfo.txt")));
 
                 // the same version again: the files are looked at, the script does not run again
                 Configure(client, version);

@@ -85,16 +85,17 @@ namespace update
         }
         public bool Download(string appPath, string tempFileName)
         {
-
+            FileStream foos = null;
+            FtpWebResponse response = null;
             try
             {
                 tempFile = appPath + "\\" + tempFileName;
-                FileStream foos = new FileStream(tempFile, FileMode.Create);
+                foos = new FileStream(tempFile, FileMode.Create);
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create( new Uri(ftpFile));
                 request.Method = WebRequestMethods.Ftp.DownloadFile;
                 request.UseBinary = true; ;
                 request.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
-                FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+                response = (FtpWebResponse)request.GetResponse();
                 Stream responseStream = response.GetResponseStream();
                 long lengthOfFile = response.ContentLength;
                 int Length = 2048;
@@ -117,12 +118,16 @@ namespace update
             {
                 return false;
             }
+            finally
+            {
+                if (foos != null) foos.Close();
+                if (response != null) response.Close();
+            }
         }
         public bool Upload(string FileName)
         {
             try
             {
-                FileStream foos = new FileStream(FileName, FileMode.Create);
                 FtpWebRequest request;
                 request = (FtpWebRequest)WebRequest.Create(ftpFile);
                 request.Method = WebRequestMethods.Ftp.UploadFile;
@@ -130,7 +135,7 @@ namespace update
                 request.Credentials = new NetworkCredential(ftpUserID, ftpPassword);
 
                 Stream requestStream = request.GetRequestStream();
-                FileStream fs = File.OpenRead(tempFile);
+                FileStream fs = File.OpenRead(FileName);
                 int Length = 2048;
                 Byte[] buffer = new Byte[Length];
                 int bytesRead =0;
