@@ -188,6 +188,28 @@ namespace TALTETRA.Tests
         }
 
         [Fact]
+        public void AFailingScriptLeavesTheVersionSoThatTheNextRunRunsTheScriptsAgain()
+        {
+            string client = "C" + Guid.NewGuid().ToString("N");
+            string folder = Configure(client, "1.0");
+            Publish(folder, "<ZIP_PASSWORD>", "5.0");
+            using (ZipFile zip = ZipFile.Read(Path.Combine(folder, "TALTETRA.zip")))
+            {
+                zip.Password = "<ZIP_PASSWORD>";
+                zip.AddEntry("DBFolder/0b_broken.sql", "not a statement");
+                zip.Save();
+            }
+            try
+            {
+                int started;
+                Assert.NotEmpty(Run(form => form.Show(), out started));
+                Assert.Equal("1.0", Configuration()["DatabaseVersion"]);
+                Assert.Equal(client + "-a", Configuration()["ClientID"]);
+            }
+            finally { Clean(); File.Delete("log.txt"); }
+        }
+
+        [Fact]
         public void CancelStartsTheMainProgramAndCloses()
         {
             int started;

@@ -192,15 +192,15 @@ namespace update
                     string newDBVersion = fileOpen.ReadLine().Trim();
                     fileOpen.Close();
                     if (strDBVersion.Equals(newDBVersion)) return;
-                    m_objManager.DBEngine.exec(string.Format("update tblUpdateInformation set DatabaseVersion = '{0}'", newDBVersion.Replace("'", "''")));
                     foreach (string f in fileNames)
                     {
                         if (f.EndsWith(DBVersionFileName)) continue;
                         fileOpen = new StreamReader(f);
-                        newDBVersion = fileOpen.ReadToEnd();
+                        string script = fileOpen.ReadToEnd();
                         fileOpen.Close();
-                        m_objManager.DBEngine.exec(newDBVersion);
+                        m_objManager.DBEngine.exec(script);
                     }
+                    m_objManager.DBEngine.exec(string.Format("update tblUpdateInformation set DatabaseVersion = '{0}'", newDBVersion.Replace("'", "''")));
                 }
 
             }
@@ -263,6 +263,12 @@ namespace update
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            timer1.Enabled = false;
+            if (fileDownload == null)
+            {
+                Close();
+                return;
+            }
             this.Refresh();
             getupdate();
         }
