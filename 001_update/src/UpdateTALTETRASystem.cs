@@ -174,9 +174,16 @@ namespace update
         }
         private void UpdateNewFile()
         {
-            updateFile f = new updateFile();
-            f.update_Folder(Application.StartupPath + updateFile.TempFolder, Application.StartupPath);
-            f.update_Folder(Application.StartupPath + updateFile.TempFolder + TemplatesFolder, Application.StartupPath + TemplatesFolder);
+            try
+            {
+                updateFile f = new updateFile();
+                f.update_Folder(Application.StartupPath + updateFile.TempFolder, Application.StartupPath);
+                f.update_Folder(Application.StartupPath + updateFile.TempFolder + TemplatesFolder, Application.StartupPath + TemplatesFolder);
+            }
+            catch (Exception ex)
+            {
+                TALTETRA.Component.Helper.ShowException(ex, Name, "");
+            }
         }
         private void UpdateDatabase()
         {

@@ -44,7 +44,7 @@ namespace update
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
