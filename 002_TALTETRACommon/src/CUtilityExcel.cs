@@ -187,7 +187,7 @@ namespace TALTETRA.Common
 
             if (nSerialDate == 60)
             {
-                day = 29; month = 2; year = 1900; //Excel/Lotus 2/29/1900 bug
+                day = 28; month = 2; year = 1900; //Excel/Lotus 2/29/1900 bug
                 DateTime dtTemp = new DateTime(year, month, day);
 
                 return dtTemp;

@@ -389,11 +389,11 @@ namespace TALTETRA.TimeAttendance
 
         private void ExcelSerialDateToDMY(int nSerialDate, out int nDay, out int nMonth, out int nYear)
         {
-            // Serial 60 is Excel's 29 Feb 1900, a day the Gregorian calendar lacks, so it is
-            // returned directly. The formula below cannot produce it.
+            // Serial 60 is Excel's 29 Feb 1900, a day the Gregorian calendar lacks, so 28 Feb
+            // is returned directly. The formula below cannot produce it.
             if (nSerialDate == 60) // Bug Excel 1900 is leap year
             {
-                nDay = 29;
+                nDay = 28;
                 nMonth = 2;
                 nYear = 1900;
             }
