@@ -50,6 +50,7 @@ namespace TALTETRA.Common
             m_strDatabase = strDatabase;
             m_strUser = strUser;
             m_strPassword = strPassword;
+            m_strEncrypted = NONE_ENCRYPT;
         } 
         public void GetParam(out string strServer, out string strDatabase, out string strUser, out string strPassword, out string strEncrypted)
         {
@@ -74,12 +75,12 @@ namespace TALTETRA.Common
 
             try
             {
-                Reg = Registry.LocalMachine.OpenSubKey(REG_UNINSTALL, true);               
+                Reg = Registry.LocalMachine.OpenSubKey(REG_UNINSTALL, false);               
                 bool bFound = false;
                
                 foreach (string strKeyName in Reg.GetSubKeyNames())
                 {
-                    RegistryKey subKey = Reg.OpenSubKey(strKeyName, true);
+                    RegistryKey subKey = Reg.OpenSubKey(strKeyName, false);
 
                     try
                     {
@@ -171,7 +172,7 @@ namespace TALTETRA.Common
                 }
 
                 Reg.Close();
-                return true;
+                return bFound;
             }
             catch 
             {
