@@ -266,7 +266,8 @@ namespace TALTETRA.Common
         {
             // The template is copied to the destination first, and the copy is then opened as a
             // new workbook, so the template file itself is never modified.
-            createResultFile(strSourceFile,strDestinationFile);            
+            if (!(createResultFile(strSourceFile,strDestinationFile)))
+                return(false);
             // khai bao bien
             Excel.Application exApp = new Excel.ApplicationClass();
             Excel.Workbooks exWbs =  exApp.Workbooks;
@@ -293,7 +294,7 @@ namespace TALTETRA.Common
                 // The data range starts at the row number of objStartCell; colID is collected but
                 // only startPos is used below.
                 if (i==SheetNo-1)
-                    rowNo = dt.Rows.Count%i_MaxRow;
+                    rowNo = dt.Rows.Count - i*i_MaxRow;
                 else
                     rowNo = i_MaxRow;
                 int maxpos =0;
@@ -325,7 +326,7 @@ namespace TALTETRA.Common
             }
             try
             {
-                exBook.Save();
+                exBook.SaveCopyAs(strDestinationFile);
             }
             catch{}
             

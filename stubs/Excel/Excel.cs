@@ -29,16 +29,15 @@ namespace Excel
         private readonly List<_Workbook> m_open = new List<_Workbook>();
 
         /// <summary>
-        /// A new workbook made from a template file (or an empty one without a template). Excel gives
-        /// such a workbook no file of its own; here Save writes it to the template's path, which is
-        /// where the callers copied the template first (Utilities.flushToExcel).
+        /// A new workbook made from a template file (or an empty one without a template). As in Excel,
+        /// it has no file of its own: Save refuses, SaveCopyAs writes it.
         /// </summary>
         public _Workbook Add(object Template)
         {
             string path = Template as string;
             IWorkbook book = path != null ? Load(path) : new HSSFWorkbook();
             if (book.NumberOfSheets == 0) book.CreateSheet("Sheet1");
-            return Keep(new WorkbookClass(this, book, path));
+            return Keep(new WorkbookClass(this, book, null));
         }
 
         /// <summary>Opens an .xls file; the other arguments (links, read-only, …) change nothing here.</summary>
