@@ -301,8 +301,11 @@ namespace TALTETRA.HumanResource
                 DataTable ntaTable = base.DBEngine.execReturnDataTable("sp_hr_get_fullname", "@EmployeeID", txtEmployeeID.Text, "@LoginID", UserID);
                 if (ntaTable != null && ntaTable.Rows.Count > 0)
                 {
+                    if (DirtyData && UIMessage.ShowMessage(UIMessage.MessageID.CONFIRM_RESET, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                        return;
                     txtFullName.Text = ntaTable.Rows[0][0].ToString();
                     loadWorkingHistory();
+                    DirtyData = false;
                 }
                 else
                 {
