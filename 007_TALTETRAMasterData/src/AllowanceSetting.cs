@@ -446,8 +446,10 @@ namespace TALTETRA.MasterData
 				DirtyData = false;
 
 			}
-			catch
+			catch (Exception err)
 			{				
+				DBEngine.rollback();
+				Helper.ShowException(err,this.Name + ".Commit()");
 				return false;
 			}						
 			return true;
