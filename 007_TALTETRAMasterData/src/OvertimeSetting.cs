@@ -692,7 +692,7 @@ namespace TALTETRA.MasterData
                 // A new row starts with DayType 0 so the day type lookup has a value. The user
                 // picks the real type in the focused cell.
                 CRowUtility.addNewRow(this.m_dtOvertimeSetting, new object[] { "DayType", 0 });
-                this.grvOvertimeSetting.EndDataUpdate();
+                this.grvOvertimeSetting.EndUpdate();
                 this.grvOvertimeSetting.Focus();
                 this.grvOvertimeSetting.FocusedColumn = this.colDayType;
                 // The new row is expected to be the last visible row, so focus and selection move
@@ -764,7 +764,7 @@ namespace TALTETRA.MasterData
                 this.grvDeductionTime.BeginUpdate();
                 this.m_dtOTDeductedTime.PrimaryKey = null;
                 CRowUtility.addNewRow(this.m_dtOTDeductedTime, new object[] { "ShiftID", 0 });
-                this.grvDeductionTime.EndDataUpdate();
+                this.grvDeductionTime.EndUpdate();
                 this.grvDeductionTime.Focus();
                 this.grvDeductionTime.FocusedColumn = this.colShiftID;
                 this.grvDeductionTime.FocusedRowHandle = this.grvDeductionTime.RowCount - 1;

@@ -813,7 +813,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (rowsDirty || (Dgv != null && Dgv.IsHandleCreated && !InSync)) Resync();
             Repaint();
         }
-        public void EndDataUpdate() { RefreshData(); }
         public void RefreshData() { if (updateCount == 0) Resync(); else rowsDirty = true; }
         public void ExpandAllGroups() { }
         public void BestFitColumns()
