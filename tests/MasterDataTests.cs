@@ -253,10 +253,18 @@ namespace TALTETRA.Tests
         [Fact]
         public void DeleteAsksForASelectionThenDeletesTheSelectedBrackets()
         {
-            string name = Unique();
+            string name = Unique(), other = Unique();
             Insert(name, 15);
-            On(form => Assert.Contains("The data has been deleted.",
-                Delete(form, "grvTax", "dtTax", "TaxName", name, () => Assert.Single(Saved(name).Rows))));
+            Insert(other, 15);
+            On(form =>
+            {
+                Row(Table(form, "dtTax"), "TaxName", other)["TaxPercent"] = 30;
+                Assert.Contains("The data has been deleted.",
+                    Delete(form, "grvTax", "dtTax", "TaxName", name, () => Assert.Single(Saved(name).Rows)));
+                // the unsaved edit of another bracket stays
+                Assert.Equal(30m, Row(Table(form, "dtTax"), "TaxName", other)["TaxPercent"]);
+                Assert.True(Dirty(form));
+            });
             Assert.Empty(Saved(name).Rows);
         }
 

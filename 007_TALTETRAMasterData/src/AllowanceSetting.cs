@@ -387,19 +387,27 @@ namespace TALTETRA.MasterData
 			if(UIMessage.ShowMessage(3,
 				MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
 			{			
-				// Each selected row is deleted straight in the database, not through the
+				// Each selected row is deleted straight in the database and then removed from the
 				// DataTable. A handle with no data row behind it is skipped.
-				foreach(int i in rowSelected)
+				DataRow[] rows = new DataRow[rowSelected.Length];
+				for(int i = 0; i < rowSelected.Length; i++)
 				{
-					DataRow selectedRow = this.grvALLOWANCE.GetDataRow(i);
+					rows[i] = this.grvALLOWANCE.GetDataRow(rowSelected[i]);
+				}
+				foreach(DataRow selectedRow in rows)
+				{
 					if (selectedRow == null) continue;
 					DBEngine.exec("ALLOWANCE_DELETE",
 						"@ALLOWANCEID",selectedRow["AllowanceID"]
 						);
+					dtAllowance.Rows.Remove(selectedRow);
 				}				
-				// Reloading is the only way the deleted rows leave the grid. This also throws away
-				// any unsaved edits on other rows.
-				this.AllowanceSetting_Load(null,null);
+				// The list is reloaded only when no unsaved edits remain on other rows.
+				if(dtAllowance.GetChanges() == null)
+				{
+					this.AllowanceSetting_Load(null,null);
+					DirtyData = false;
+				}
 				UIMessage.ShowMessage("DELETE_SUCCESSFULLY",
 					MessageBoxButtons.OK,MessageBoxIcon.Question);
 			}

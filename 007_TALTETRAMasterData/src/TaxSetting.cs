@@ -453,7 +453,7 @@ namespace TALTETRA.MasterData
 
 		public override bool OnDelete()
 		{
-			// Handles are read before any delete, because the reload afterwards rebuilds the rows.
+			// Handles are read before any delete, because each removed row shifts the handles after it.
 			int[] indexs = this.grvTax.GetSelectedRows();
 			if(indexs.Length == 0)
 			{
@@ -462,14 +462,24 @@ namespace TALTETRA.MasterData
 			}
 			if(UIMessage.ShowMessage(3,MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				foreach(int indx in indexs)
+				DataRow[] rows = new DataRow[indexs.Length];
+				for(int i = 0; i < indexs.Length; i++)
+				{
+					rows[i] = grvTax.GetDataRow(indexs[i]);
+				}
+				foreach(DataRow row in rows)
 				{								
 					// Each delete runs straight away without a transaction; an error partway
 					// leaves earlier rows deleted and skips the reload.
 					DBEngine.exec("MD_TAX_DELETE"
-						,"@TAXID",grvTax.GetDataRow(indx)["TaxID"]);
+						,"@TAXID",row["TaxID"]);
+					dtTax.Rows.Remove(row);
 				}	
-				TaxSetting_Load(null,null);
+				if(dtTax.GetChanges() == null)
+				{
+					TaxSetting_Load(null,null);
+					DirtyData = false;
+				}
 				UIMessage.ShowMessage("DELETE_SUCCESSFULLY",MessageBoxButtons.OK,MessageBoxIcon.Question);
 			}
 			return true;
