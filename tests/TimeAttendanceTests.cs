@@ -385,7 +385,7 @@ namespace TALTETRA.Tests
                 Assert.Equal(new[] { 5, 6, 7, 9, 10 }, Days(f));
                 Exec("update tblEmployee set DepartmentID = @Dept where EmployeeID = @ID", "@Dept", dept, "@ID", Id);
                 F<LookUpEdit>(f, "cbxDepartment").EditValue = dept;
-                Assert.Equal(new[] { unit }, F<DataView>(f, "m_dvSection").Cast<DataRowView>().Select(r => r["SectionCode"]));
+                Assert.Equal(new object[] { DBNull.Value, unit }, F<DataView>(f, "m_dvSection").Cast<DataRowView>().Select(r => r["SectionCode"]));
                 Load(f, "");
                 Assert.Equal(5, View(f).RowCount);
                 Assert.Contains("The from date must not be after the to date.", Load(f, null, 30));

@@ -152,6 +152,7 @@ namespace TALTETRA.Payroll
         {
             try
             {
+                if (DirtyData && m_dtEmployeeAdjustment != null && !OnReset()) return;
                 int iTerm = 0;
                 // cbxTerm holds "0", "1" or "2", and this parse needs a value; its EditValue
                 // starts at 0 in the designer.
@@ -185,10 +186,11 @@ namespace TALTETRA.Payroll
 
         private void cbxDepartment_EditValueChanged(object sender, EventArgs e)
         {
-            // Sections are narrowed to the chosen department. When the department is -1, only rows
-            // whose DepartmentID is -1 stay visible.
-            string rowFilter = string.Format("DepartmentID = '{0}'", cbxDepartment.EditValue);
+            // Sections are narrowed to the chosen department. When the department is -1, all
+            // sections stay visible; the "<All>" section row is always kept.
+            string rowFilter = string.Format("DepartmentID = '{0}' or '{0}' = '-1' or SectionID = '-1'", cbxDepartment.EditValue);
             m_dtSection.DefaultView.RowFilter = rowFilter;
+            cbxSection.EditValue = -1;
 
             // Picking a specific department clears the single-employee choice, so the two kinds of
             // filter are not mixed.
@@ -201,7 +203,9 @@ namespace TALTETRA.Payroll
 
         private void cbxSection_EditValueChanged(object sender, EventArgs e)
         {
-            string rowFilter = string.Format("SectionID = '{0}'", cbxSection.EditValue);
+            // Groups are narrowed to the chosen section in the same way; the "<All>" group row is
+            // always kept.
+            string rowFilter = string.Format("SectionID = '{0}' or '{0}' = '-1' or GroupID = '-1'", cbxSection.EditValue);
 
             m_dtGroup.DefaultView.RowFilter = rowFilter;
         }

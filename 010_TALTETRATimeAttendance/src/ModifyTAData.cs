@@ -1515,15 +1515,16 @@ namespace TALTETRA.TimeAttendance
 
         private void cbxDepartment_EditValueChanged(object sender, EventArgs e)
         {
-            // Only sections of the chosen department are offered. The value is formatted into the
-            // filter as it stands.
-            this.m_dvSection.RowFilter = string.Format("DepartmentID = {0}", this.cbxDepartment.EditValue);
+            // Only sections of the chosen department are offered, all of them for -1, and always
+            // the "(All)" row. The value is formatted into the filter as it stands.
+            this.m_dvSection.RowFilter = string.Format("DepartmentID = {0} or {0} = -1 or SectionID = -1", this.cbxDepartment.EditValue);
+            this.cbxSection.EditValue = -1;
         }
 
         private void cbxSection_EditValueChanged(object sender, EventArgs e)
         {
-            // Only groups of the chosen section are offered.
-            this.m_dvGroup.RowFilter = string.Format("SectionID = {0}", this.cbxSection.EditValue);
+            // Only groups of the chosen section are offered, in the same way.
+            this.m_dvGroup.RowFilter = string.Format("SectionID = {0} or {0} = -1 or GroupID = -1", this.cbxSection.EditValue);
         }
 
         private void btnLoad_ChangeUICues(object sender, UICuesEventArgs e)
