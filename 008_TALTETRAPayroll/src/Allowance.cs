@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 using TALTETRA.Component;
@@ -309,7 +310,7 @@ namespace TALTETRA.Payroll
 
         private void cbxAllowanceSettingList_EditValueChanged(object sender, System.EventArgs e)
         {
-            if(dtAllowanceSettingList != null && dtAllowanceSettingList.Rows.Count > 0)
+            if(dtAllowanceSettingList != null && dtAllowanceSettingList.Rows.Count > 0 && cbxAllowanceSettingList.EditValue != null)
             {
                 // EditValue is the AllowanceID, since ValueMember is "AllowanceID", so Find
                 // searches the key set in loadDataTables.
@@ -367,10 +368,10 @@ namespace TALTETRA.Payroll
                 // Each pair of placeholders lets a criterion switch itself off: when a combo holds
                 // -1, "-1=-1" is true and that level matches every employee, so an untouched combo
                 // means "all". The last clause keeps employees whose status is not 20, plus those
-                // with status 20 whose TerminateDate is before today.
+                // with status 20 whose TerminateDate is today or later.
                 string filterExpression = string.Format(
-                    "(DepartmentID = {0} or -1={1}) and (SectionID = {2} or -1={3}) and (GroupID = {4} or -1={5}) and (EmployeeID = '{6}' or '-1'='{7}') and (EmployeeStatusID <> 20 or TerminateDate < '{8}')",
-                    cbxDepartment.EditValue,cbxDepartment.EditValue,cbxSection.EditValue,cbxSection.EditValue,cbxGroup.EditValue,cbxGroup.EditValue,tempEmpID,tempEmpID,DateTime.Now.Date);
+                    "(DepartmentID = {0} or -1={1}) and (SectionID = {2} or -1={3}) and (GroupID = {4} or -1={5}) and (EmployeeID = '{6}' or '-1'='{7}') and (EmployeeStatusID <> 20 or TerminateDate >= #{8}#)",
+                    cbxDepartment.EditValue,cbxDepartment.EditValue,cbxSection.EditValue,cbxSection.EditValue,cbxGroup.EditValue,cbxGroup.EditValue,tempEmpID,tempEmpID,DateTime.Now.Date.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture));
 				
                 allAppliedList = m_dtEmployee.Select(filterExpression);
                 return allAppliedList;
@@ -649,10 +650,11 @@ namespace TALTETRA.Payroll
 
         private void cbxDepartment_EditValueChanged(object sender, System.EventArgs e)
         {
-            // The section list is narrowed to the chosen department. With -1 the filter keeps only
-            // rows whose DepartmentID is -1.
-            string filterExpression = string.Format("DepartmentID = '{0}'",cbxDepartment.EditValue);
+            // The section list is narrowed to the chosen department. With -1 the filter keeps all
+            // sections; the "(All)" row is always kept.
+            string filterExpression = string.Format("DepartmentID = '{0}' or '{0}' = '-1' or SectionID = '-1'",cbxDepartment.EditValue);
             m_dtSection.DefaultView.RowFilter		= filterExpression;			
+            cbxSection.EditValue        = -1;
 
             // Choosing a real department clears the single-employee selection so the two ways of
             // selecting do not mix.
@@ -667,7 +669,7 @@ namespace TALTETRA.Payroll
         {
             // The group list is narrowed to the chosen section, in the same way as sections are
             // narrowed by department.
-            string filterExpression = string.Format("SectionID = '{0}'",cbxSection.EditValue);
+            string filterExpression = string.Format("SectionID = '{0}' or '{0}' = '-1' or GroupID = '-1'",cbxSection.EditValue);
             this.m_dtGroup.DefaultView.RowFilter = filterExpression;			
         }
         private void txtEmployeeID_DoubleClick(object sender, System.EventArgs e)
