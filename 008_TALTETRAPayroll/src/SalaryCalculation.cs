@@ -77,6 +77,7 @@ namespace TALTETRA.Payroll
         private void btnSalCalculate_Click(object sender, EventArgs e)
         {
             string str = "";
+            bool committed = false;
             // "-1" is the same value the "(All)" rows carry as their ID, so it stands for no
             // single-employee filter.
             if (!((this.txtFullName.Text.Trim() != "") && (this.txtEmployeeID.Text.Trim() != "")))
@@ -103,6 +104,7 @@ namespace TALTETRA.Payroll
                 // The transaction is committed before the lock check, so a locked period still
                 // ends in a commit rather than a rollback.
                 base.DBEngine.commit();
+                committed = true;
                 // The return value is read after commit; -1 means the month is locked, and in that
                 // case the error grid is not refreshed and keeps the previous run's rows.
                 if (Convert.ToInt16(base.DBEngine.getReturnValue()) == -1)
@@ -129,8 +131,12 @@ namespace TALTETRA.Payroll
             }
             catch (Exception exception)
             {
-                // On failure the button is re-enabled but the cursor is not reset here, and no
-                // rollback is issued for the transaction begun above.
+                // On failure the button is re-enabled but the cursor is not reset here; the
+                // transaction begun above is rolled back if it was not committed.
+                if (!committed)
+                {
+                    base.DBEngine.rollback();
+                }
                 this.btnSalCalculate.Enabled = true;
                 Helper.ShowException(exception, base.Name + ".btnSalCalculate_Click()", null);
             }
