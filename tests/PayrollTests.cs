@@ -543,6 +543,9 @@ namespace TALTETRA.Tests
                 pass.Text = "right";
                 Assert.Contains("Please enter the required data.", Pay.Press(f, "btnSalLock"));
                 Assert.Empty(Lock(year).Rows);
+                confirm.Text = "other";
+                Assert.Contains("The password is wrong.", Pay.Press(f, "btnSalLock"));
+                Assert.Empty(Lock(year).Rows);
                 confirm.Text = "right";
                 Pay.Press(f, "btnSalLock");
 

@@ -154,6 +154,11 @@ namespace TALTETRA.Payroll
                     UIMessage.ShowMessage("INPUT_DATA_REQUIRED", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtConfirmPass.Focus();
                 }
+                else if (!txtPass.Text.Equals(txtConfirmPass.Text))
+                {
+                    UIMessage.ShowMessage(55, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtConfirmPass.Focus();
+                }
                 else
                 {
                     try
