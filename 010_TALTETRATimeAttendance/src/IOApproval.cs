@@ -1216,7 +1216,8 @@ namespace TALTETRA.TimeAttendance
             }
             catch (Exception exception)
             {
-                throw exception;
+                this.Cursor = Cursors.Default;
+                Helper.ShowException(exception, this.Name + ".loadIOList()");
             }
         }
 
@@ -1249,7 +1250,7 @@ namespace TALTETRA.TimeAttendance
 
         /// <summary>
         /// Assumes a list has been loaded and that both the mail settings and the company list
-        /// return at least one row. Any exception ends the loop with no message, and rows after
+        /// return at least one row. Any exception ends the loop and is reported, and rows after
         /// that point get no mail.
         /// </summary>
         private void btnSendmail_Click(object sender, EventArgs e)
@@ -1291,8 +1292,10 @@ namespace TALTETRA.TimeAttendance
                 }
                 UIMessage.ShowMessage("DATA_PROCESSED_SUCCESSFULLY", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                this.Cursor = Cursors.Default;
+                Helper.ShowException(exception, this.Name + ".btnSendmail_Click()");
             }
         }
     }
