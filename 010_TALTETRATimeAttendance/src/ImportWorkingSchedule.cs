@@ -100,6 +100,7 @@ namespace TALTETRA.TimeAttendance
         {
             xbePath.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(xbePath_ButtonClick);
             xbePath.EditValueChanged += new EventHandler(xbePath_EditValueChanged);
+            spinEdit1.EditValueChanged += new EventHandler(spinEdit1_ValueChanged);
             
         }
 
@@ -157,8 +158,8 @@ namespace TALTETRA.TimeAttendance
                 // Kiem tra su ton tai cua file
                 if (!System.IO.File.Exists(m_strImportFile))
                 {
-                    // No file means no range. Every spinner is reset, including the sheet number.
-                    spinEdit1.EditValue = 0;
+                    // No file means no range. The range spinners are reset; the sheet number is
+                    // kept for the file chosen next.
                     this.speStartCol.EditValue = 0;
                     this.speEndCol.EditValue = 0;
                     this.speStartRow.EditValue = 0;
@@ -286,7 +287,7 @@ namespace TALTETRA.TimeAttendance
                 {
 
                     // Lay gia tri strDatetime ==> lay datetime co definition la nam-thang-ngay.
-                    strDatetime = objValue[1, intCol].ToString();
+                    strDatetime = Convert.ToString(objValue[1, intCol]);
 
                     // A date cell read through Value2 comes back as a serial number. If the header
                     // is not numeric, dtmDatetime keeps the date of the previous column, or
@@ -323,13 +324,19 @@ namespace TALTETRA.TimeAttendance
                             "@Overwrite", chkOverwrite.Checked,
                             "@LoginID", Convert.ToInt32(base.UserID)
                         });
-                    // Any status not listed in the switch, including INSERT_FAILDED (0), is
-                    // counted neither as a success nor as an error.
+                    // Any status not listed in the switch is counted neither as a success nor
+                    // as an error.
                     inInsertState = Convert.ToInt32(base.DBEngine.getParamValue("@InsertStatus"));
                     switch (inInsertState)
                     {
                         case INSERT_SUCCESS:
                             inCountSuccess++;
+                            break;
+                        case INSERT_FAILDED:
+                            lstLog.Items.Add(strEmployeeID + "\t\t" + strDatetime + "\t\t" + objCellValue.ToString() + "\tCan not insert data");
+                            lstLog.SelectedIndex = lstLog.Items.Count - 1;
+                            lstLog.Update();
+                            inCountError++;
                             break;
                         case INSERT_BACKUP:
                             lstLog.Items.Add(strEmployeeID + "\t\t" + strDatetime + "\t\t" + objCellValue.ToString() + "\tCant not insert data which was backup");
@@ -515,6 +522,11 @@ namespace TALTETRA.TimeAttendance
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (excelapp != null)
+            {
+                excelapp.Quit();
+                excelapp = null;
             }
             base.Dispose(disposing);
         }
