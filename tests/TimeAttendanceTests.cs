@@ -460,12 +460,14 @@ namespace TALTETRA.Tests
                     status.Properties.DataSource = F<RepositoryItemLookUpEdit>(f, "rxleStatus").DataSource;
                     status.Properties.ValueMember = "StatusID";
                     status.EditValue = 3;
-                    List<string> shown = Answer(() => Call(f, "rxleStatus_CloseUp", status, null), DialogResult.OK);
+                    CloseUpEventArgs closeUp = new CloseUpEventArgs(3);
+                    List<string> shown = Answer(() => Call(f, "rxleStatus_CloseUp", status, closeUp), DialogResult.OK);
                     View(f).FocusedRowHandle = Handle(f, 10);
                     CancelEventArgs e = new CancelEventArgs();
                     Call(f, "xgvActualList_ShowingEditor", View(f), e);
                     Assert.Equal(rights == 7, string.Concat(shown).Contains("Only a super user can choose this status."));
                     Assert.Equal(rights == 7 ? 1 : 3, status.EditValue);
+                    Assert.Equal(rights != 7, closeUp.AcceptValue);
                     Assert.Equal(rights == 7, e.Cancel);
                 }, rights);
         }

@@ -181,10 +181,10 @@ namespace TALTETRA.TimeAttendance
                 if (e.Column.FieldName == "AttEnd" || e.Column.FieldName == "AttEndDate" || e.Column.FieldName == "AttStart" || e.Column.FieldName == "AttDate" || e.Column.FieldName == "LeaveCode")
                 {
 
-                    // A row that has a leave code, or both an in and an out time, becomes
-                    // TimeStatus 3. Anything else goes back to 1. Editing any time or the leave
-                    // code recomputes it.
-                    if (dtrEdit["LeaveCode"] != DBNull.Value || (dtrEdit["AttStart"] != DBNull.Value && dtrEdit["AttEnd"] != DBNull.Value))
+                    // A row that has a leave code other than ZL, or both an in and an out time,
+                    // becomes TimeStatus 3. Anything else goes back to 1. Editing any time or the
+                    // leave code recomputes it.
+                    if ((dtrEdit["LeaveCode"] != DBNull.Value && dtrEdit["LeaveCode"].ToString() != ZL) || (dtrEdit["AttStart"] != DBNull.Value && dtrEdit["AttEnd"] != DBNull.Value))
                     {
                         dtrEdit[ModifyTAData.TimeStatus] = 3;
                         return;
@@ -468,8 +468,8 @@ namespace TALTETRA.TimeAttendance
                 DevExpress.XtraEditors.LookUpEdit sLookUp = (DevExpress.XtraEditors.LookUpEdit)sender;
                 // The chosen status is read from the lookup's data source so that its StatusID can
                 // be checked against the user's rights.
-                if (sLookUp.EditValue == null) return;
-                DataRowView drv = (DataRowView)sLookUp.Properties.GetDataSourceRowByKeyValue(sLookUp.EditValue);
+                if (e.Value == null) return;
+                DataRowView drv = (DataRowView)sLookUp.Properties.GetDataSourceRowByKeyValue(e.Value);
                 if (drv == null) return;
                 DataRow dtr = drv.Row;
                 if (dtr == null) return;
@@ -487,6 +487,7 @@ namespace TALTETRA.TimeAttendance
                 {
                     UIMessage.Alert(3047);
                     sLookUp.EditValue = ckinbode[ModifyTAData.TimeStatus];
+                    e.AcceptValue = false;
                     return;
                 }
                 #endregion
@@ -1260,12 +1261,12 @@ namespace TALTETRA.TimeAttendance
                             // run thru each selected
                             foreach (int Handle in iSelectedRowHandles)
                             {
-                                // The selected grid handle is matched against the table row index.
-                                // The row copied is therefore the one at that position in
-                                // m_dtActualList, not one looked up by its key.
+                                // The row shown at the selected grid handle is found in
+                                // m_dtActualList, and its copy is inserted just after it.
+                                DataRow drSel = this.xgvActualList.GetDataRow(Handle);
                                 for (int i = 0; i < m_dtActualList.Rows.Count; i++)
                                 {
-                                    if (i == Handle)
+                                    if (m_dtActualList.Rows[i] == drSel)
                                     {
 
                                         DataRow dr = m_dtActualList.NewRow();
@@ -1310,7 +1311,7 @@ namespace TALTETRA.TimeAttendance
                                         // the status is changed.
                                         if (dem < 2)
                                         {
-                                            m_dtActualList.Rows.InsertAt(dr, Handle + 1);
+                                            m_dtActualList.Rows.InsertAt(dr, i + 1);
 
                                             // checkLvStatus and rowfocus pass the half just
                                             // chosen, and the handle of the inserted row, to
