@@ -196,9 +196,10 @@ namespace TALTETRA.Tests
             string template = Template("E");
             Open(template);
             Csv();
-            Browse(template + ".csv", "EmployeeID,FullName,HireDate", id + "-1,An,2024-01-15", id + "-2,Binh,not a date", id + "-3,Chi,2024-03-01");
+            Browse(template + ".csv", "EmployeeID,FullName,HireDate", id + "-1,An,2024-01-15", id + "-2,Binh,not a date", id + "-3,Chi,2024-03-01", id + "-6,Fay,2024-03-02");
+            F<SpinEdit>("speEndRow").EditValue = 3;
             Assert.Contains("Error import at record 2.", Import(DialogResult.Yes));
-            Assert.Equal(new[] { "An", null, "Chi" }, new[] { Name("-1"), Name("-2"), Name("-3") });
+            Assert.Equal(new[] { "An", null, "Chi", null }, new[] { Name("-1"), Name("-2"), Name("-3"), Name("-6") });
             Assert.Equal("Error : 1", F<Label>("lblError").Text);
             Assert.Contains("Record 2 can not imported !", Log);
 

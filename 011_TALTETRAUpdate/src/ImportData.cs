@@ -777,9 +777,10 @@ namespace TALTETRA.Update
 										{
 											strLogOut = dtNow.ToString("dd-MM-yyyy hh:mm:ss") + " : Record " + intLog + " can not imported ! " + ex.Message;
 											lstLog.Items.Add(strLogOut);
-											// continue skips the counters below, so a failed row
-											// leaves iSuccess unchanged and the range check shifts
-											// for the rows that follow.
+											// continue skips the counters below, so iSuccess is
+											// advanced here to keep the range check aligned for
+											// the rows that follow.
+											iSuccess++;
 											continue;
 										}
 										else 
@@ -814,6 +815,7 @@ namespace TALTETRA.Update
 					}
 					catch(Exception)
 					{
+						throw;
 					}
 
 					this.Cursor = System.Windows.Forms.Cursors.Default;
@@ -1229,8 +1231,7 @@ namespace TALTETRA.Update
 		private string GetSheetName(string m_FilePath)
 		{
 			// Excel is started through Interop only to read the name of sheet N; it is quit again
-			// below, so the next call creates a new instance only if excelapp was set back to
-			// null.
+			// below and set back to null, so the next call creates a new instance.
 			if (excelapp == null) excelapp = new Excel.ApplicationClass();
 			string strName = string.Empty;
 			int iSheetRef = int.Parse(speSheet.Text.Trim());
@@ -1251,6 +1252,7 @@ namespace TALTETRA.Update
             }
 			excelapp.Workbooks.Close(); 
 			excelapp.Quit(); 
+			excelapp = null;
 			excelwb = null; 
 			return strName;
 		}
@@ -1336,7 +1338,7 @@ namespace TALTETRA.Update
                         int i = 0;
                         foreach (DataColumn colContent in m_dtTable.Columns)
                         {
-                            m_TitleColumn[i] = m_dtTable.Columns[i].ColumnName.ToString().Trim();
+                            m_TitleColumn[i] = m_dtTable.Columns[i].ColumnName.ToString();
                             i++;
                         }
                     }
