@@ -105,9 +105,9 @@ namespace TALTETRA.HumanResource
                     return false;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                Helper.ShowException(exception1, base.Name + ".InitializeData()", null);
+                Helper.ShowException(ex, base.Name + ".InitializeData()", null);
                 return false;
             }
             return true;
@@ -121,9 +121,9 @@ namespace TALTETRA.HumanResource
                 // the caller.
                 this.Text = objParam.ToString();
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                Helper.ShowException(exception1, base.Name + ".SetData()", null);
+                Helper.ShowException(ex, base.Name + ".SetData()", null);
             }
         }
 
@@ -240,9 +240,9 @@ namespace TALTETRA.HumanResource
                     return false;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                Helper.ShowException(exception1, base.Name + ".OnAdd()", null);
+                Helper.ShowException(ex, base.Name + ".OnAdd()", null);
                 return false;
             }
             return true;
@@ -267,32 +267,29 @@ namespace TALTETRA.HumanResource
                     {
                         // Rows are collected first and deleted afterwards. Deleting while walking
                         // the grid handles would shift later handles onto other rows.
-                        int[] numArray1 = this.grvTraining.GetSelectedRows();
-                        DataRow[] rowArray1 = new DataRow[numArray1.Length];
-                        int num = 0;
-                        int[] numArray2 = numArray1;
-                        for (int num2 = 0; num2 < numArray2.Length; num2++)
+                        int[] handles = this.grvTraining.GetSelectedRows();
+                        DataRow[] rows = new DataRow[handles.Length];
+                        for (int i = 0; i < handles.Length; i++)
                         {
-                            int num3 = numArray2[num2];
-                            rowArray1[num++] = this.grvTraining.GetDataRow(num3);
+                            rows[i] = this.grvTraining.GetDataRow(handles[i]);
                         }
-                        foreach (DataRow row1 in rowArray1)
+                        foreach (DataRow row in rows)
                         {
                             // Delete only marks saved rows as deleted, so Commit can still send
                             // their IDs. A row added since the last load is removed at once
                             // instead.
-                            row1.Delete();
+                            row.Delete();
                             this.DirtyData = true;
                         }
                     }
                 }
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
                 this.grvTraining.EndUpdate();
                 this.Cursor = Cursors.Default;
-                Helper.ShowException(exception1, base.Name + ".OnDelete()", null);
+                Helper.ShowException(ex, base.Name + ".OnDelete()", null);
                 return false;
             }
             return true;
@@ -318,9 +315,9 @@ namespace TALTETRA.HumanResource
                 }
                 return true;
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                Helper.ShowException(exception1, base.Name + ".OnValidate()", null);
+                Helper.ShowException(ex, base.Name + ".OnValidate()", null);
                 return false;
             }
         }
@@ -429,11 +426,10 @@ namespace TALTETRA.HumanResource
                         this.BindingTraining();
                         // Row errors are not cleared by RejectChanges, so they are removed one by
                         // one.
-                        DataRow[] rowArray1 = this.dtTrainingList.GetErrors();
-                        for (int num1 = 0; num1 < rowArray1.Length; num1++)
+                        DataRow[] rowsInError = this.dtTrainingList.GetErrors();
+                        for (int i = 0; i < rowsInError.Length; i++)
                         {
-                            DataRow row1 = rowArray1[num1];
-                            row1.ClearErrors();
+                            rowsInError[i].ClearErrors();
                         }
                         this.cbxTraniningCourse.Focus();
                         this.DirtyData = false;
@@ -479,9 +475,9 @@ namespace TALTETRA.HumanResource
                 CRowUtility.addNewRow(this.dtTrainingList, new object[] { "EmployeeID", this.txtEmployeeID.Text });
                 this.cbxTraniningCourse.Focus();
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                throw exception1;
+                throw ex;
             }
             return true;
         }
@@ -510,9 +506,9 @@ namespace TALTETRA.HumanResource
                     this.txtFullName.Text = ((string[])objResult)[1];
                     this.LoadEducationInformation();
                 }
-                catch (Exception exception1)
+                catch (Exception ex)
                 {
-                    Helper.ShowException(exception1, base.Name, "txtEmployeeID_KeyUp");
+                    Helper.ShowException(ex, base.Name, "txtEmployeeID_KeyUp");
                 }
 
             }
@@ -564,9 +560,9 @@ namespace TALTETRA.HumanResource
                 this.txtFullName.Text = ((string[])objResult)[1];
                 this.LoadEducationInformation();
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                Helper.ShowException(exception1, base.Name, "txtEmployeeID_KeyUp");
+                Helper.ShowException(ex, base.Name, "txtEmployeeID_KeyUp");
             }
         }
 
