@@ -537,33 +537,33 @@ namespace TALTETRA.MasterData
                             // by OTKind.
                             if ((row.RowState == DataRowState.Added) || (row.RowState == DataRowState.Modified))
                             {
-                                object[] objArray1 = new object[14];
-                                objArray1[0] = "@OTKind";
-                                objArray1[1] = row["OTKind"];
-                                objArray1[2] = "@DayType";
-                                objArray1[3] = row["DayType"];
-                                objArray1[4] = "@OvFrom";
-                                objArray1[5] = row["OvFrom"];
-                                objArray1[6] = "@OvTo";
-                                objArray1[7] = row["OvTo"];
-                                objArray1[8] = "@Description";
-                                objArray1[9] = row["Description"];
-                                objArray1[10] = "@OvValue";
-                                objArray1[11] = row["OvValue"];
-                                objArray1[12] = "@LoginID";
-                                objArray1[13] = base.UserID;
-                                base.DBEngine.exec("MD_OverTimeSetting_Update", objArray1);
+                                object[] parameters = new object[14];
+                                parameters[0] = "@OTKind";
+                                parameters[1] = row["OTKind"];
+                                parameters[2] = "@DayType";
+                                parameters[3] = row["DayType"];
+                                parameters[4] = "@OvFrom";
+                                parameters[5] = row["OvFrom"];
+                                parameters[6] = "@OvTo";
+                                parameters[7] = row["OvTo"];
+                                parameters[8] = "@Description";
+                                parameters[9] = row["Description"];
+                                parameters[10] = "@OvValue";
+                                parameters[11] = row["OvValue"];
+                                parameters[12] = "@LoginID";
+                                parameters[13] = base.UserID;
+                                base.DBEngine.exec("MD_OverTimeSetting_Update", parameters);
                             }
                             else if (row.RowState == DataRowState.Deleted)
                             {
                                 // A Deleted row throws on reading its current values, so the key
                                 // is read from the Original version.
-                                object[] objArray2 = new object[4];
-                                objArray2[0] = "@OTKind";
-                                objArray2[1] = row["OTKind", DataRowVersion.Original];
-                                objArray2[2] = "@LoginID";
-                                objArray2[3] = base.UserID;
-                                base.DBEngine.exec("MD_OverTimeSetting_Delete", objArray2);
+                                object[] parameters = new object[4];
+                                parameters[0] = "@OTKind";
+                                parameters[1] = row["OTKind", DataRowVersion.Original];
+                                parameters[2] = "@LoginID";
+                                parameters[3] = base.UserID;
+                                base.DBEngine.exec("MD_OverTimeSetting_Delete", parameters);
                             }
                         }
                     }
@@ -575,33 +575,33 @@ namespace TALTETRA.MasterData
                         {
                             if ((row.RowState == DataRowState.Added) || (row.RowState == DataRowState.Modified))
                             {
-                                object[] objArray3 = new object[14];
-                                objArray3[0] = "@DeductedID";
-                                objArray3[1] = row["DeductedID"];
-                                objArray3[2] = "@ShiftID";
-                                objArray3[3] = row["ShiftID"];
-                                objArray3[4] = "@DeductedStart";
-                                objArray3[5] = row["DeductedStart"];
-                                objArray3[6] = "@DeductedEnd";
-                                objArray3[7] = row["DeductedEnd"];
-                                objArray3[8] = "@DeductedValue";
-                                objArray3[9] = row["DeductedValue"];
-                                objArray3[10] = "@Description";
-                                objArray3[11] = row["Description"];
-                                objArray3[12] = "@LoginID";
-                                objArray3[13] = base.UserID;
-                                base.DBEngine.exec("MD_OverTimeDeducted_Update", objArray3);
+                                object[] parameters = new object[14];
+                                parameters[0] = "@DeductedID";
+                                parameters[1] = row["DeductedID"];
+                                parameters[2] = "@ShiftID";
+                                parameters[3] = row["ShiftID"];
+                                parameters[4] = "@DeductedStart";
+                                parameters[5] = row["DeductedStart"];
+                                parameters[6] = "@DeductedEnd";
+                                parameters[7] = row["DeductedEnd"];
+                                parameters[8] = "@DeductedValue";
+                                parameters[9] = row["DeductedValue"];
+                                parameters[10] = "@Description";
+                                parameters[11] = row["Description"];
+                                parameters[12] = "@LoginID";
+                                parameters[13] = base.UserID;
+                                base.DBEngine.exec("MD_OverTimeDeducted_Update", parameters);
                             }
                             else if (row.RowState == DataRowState.Deleted)
                             {
-                                object[] objArray4 = new object[4];
-                                objArray4[0] = "@DeductedID";
+                                object[] parameters = new object[4];
+                                parameters[0] = "@DeductedID";
                                 // The key comes from the Original version because the row is
                                 // Deleted.
-                                objArray4[1] = row["DeductedID", DataRowVersion.Original];
-                                objArray4[2] = "@LoginID";
-                                objArray4[3] = base.UserID;
-                                base.DBEngine.exec("MD_OverTimeDeducted_Delete", objArray4);
+                                parameters[1] = row["DeductedID", DataRowVersion.Original];
+                                parameters[2] = "@LoginID";
+                                parameters[3] = base.UserID;
+                                base.DBEngine.exec("MD_OverTimeDeducted_Delete", parameters);
                             }
                         }
                     }
@@ -624,10 +624,10 @@ namespace TALTETRA.MasterData
                 this.grvOvertimeSetting.EndUpdate();
                 base.Cursor = Cursors.Default;
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
                 base.Cursor = Cursors.Default;
-                Helper.ShowException(exception2, base.Name + ".Commit()");
+                Helper.ShowException(exception, base.Name + ".Commit()");
                 return false;
             }
             UIMessage.ShowMessage("SAVEDSUCCESSFULLY", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -722,7 +722,7 @@ namespace TALTETRA.MasterData
                 if ((this.m_dtOvertimeSetting != null) && (UIMessage.ShowMessage(3, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
                 {
                     selectedRows = this.grvOvertimeSetting.GetSelectedRows();
-                    DataRow[] rowArray = new DataRow[selectedRows.Length];
+                    DataRow[] rowsToDelete = new DataRow[selectedRows.Length];
                     int index = 0;
                     // OTKind is set as the primary key so Rows.Find can locate each selected row.
                     // Find needs a key, and the add handler clears it.
@@ -733,9 +733,9 @@ namespace TALTETRA.MasterData
                     {
                         // A selected row with a null or duplicate OTKind cannot be keyed here. The
                         // resulting exception goes to the catch block below.
-                        rowArray[index++] = this.m_dtOvertimeSetting.Rows.Find(this.grvOvertimeSetting.GetDataRow(i)["OTKind"]);
+                        rowsToDelete[index++] = this.m_dtOvertimeSetting.Rows.Find(this.grvOvertimeSetting.GetDataRow(i)["OTKind"]);
                     }
-                    foreach (DataRow row in rowArray)
+                    foreach (DataRow row in rowsToDelete)
                     {
                         row.Delete();
                         base.DirtyData = true;
@@ -792,16 +792,16 @@ namespace TALTETRA.MasterData
                 if ((this.m_dtOTDeductedTime != null) && (UIMessage.ShowMessage(3, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
                 {
                     selectedRows = this.grvDeductionTime.GetSelectedRows();
-                    DataRow[] rowArray = new DataRow[selectedRows.Length];
+                    DataRow[] rowsToDelete = new DataRow[selectedRows.Length];
                     int index = 0;
                     // DeductedID becomes the key for Find. Collecting rows before deleting keeps
                     // the remaining row handles valid.
                     this.m_dtOTDeductedTime.PrimaryKey = new DataColumn[] { this.m_dtOTDeductedTime.Columns["DeductedID"] };
                     foreach (int i in selectedRows)
                     {
-                        rowArray[index++] = this.m_dtOTDeductedTime.Rows.Find(this.grvDeductionTime.GetDataRow(i)["DeductedID"]);
+                        rowsToDelete[index++] = this.m_dtOTDeductedTime.Rows.Find(this.grvDeductionTime.GetDataRow(i)["DeductedID"]);
                     }
-                    foreach (DataRow row in rowArray)
+                    foreach (DataRow row in rowsToDelete)
                     {
                         row.Delete();
                         base.DirtyData = true;
