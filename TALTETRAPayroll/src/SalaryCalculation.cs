@@ -76,31 +76,28 @@ namespace TALTETRA.Payroll
 
         private void btnSalCalculate_Click(object sender, EventArgs e)
         {
-            string str = "";
+            string strEmployeeID = "";
             bool committed = false;
             // "-1" is the same value the "(All)" rows carry as their ID, so it stands for no
             // single-employee filter.
             if (!((this.txtFullName.Text.Trim() != "") && (this.txtEmployeeID.Text.Trim() != "")))
             {
-                str = "-1";
+                strEmployeeID = "-1";
             }
             else
             {
-                str = this.txtEmployeeID.Text;
+                strEmployeeID = this.txtEmployeeID.Text;
             }
             try
             {
                 this.btnSalCalculate.Enabled = false;
                 base.Cursor = Cursors.WaitCursor;
                 base.DBEngine.beginTransaction();
-                IDatabaseEngine dBEngine = base.DBEngine;
-                string nameOfSP = "SALCAL";
                 // The employee ID goes to both SALCAL and PR_SalCal_GetError only when the full
                 // name is also filled, which happens only after a lookup found the ID; a typed ID
                 // that matched nobody is sent as "-1", so the run is not narrowed to that
                 // employee.
-                object[] aobjParam = new object[] { "@Month", this.cbxMonth.EditValue, "@Year", this.cbxYear.EditValue, "@DepartmentID", this.cbxDepartment.EditValue, "@SectionID", this.cbxSection.EditValue, "@GroupID", this.cbxGroup.EditValue, "@EmployeeID", str, "@LoginID", base.UserID, "@IsSal13Calculate", this.ckbCalculate13rdSal.Checked, "@SalReviewDate", this.dtp13SalReviverDate.EditValue, "@Sal13Time", this.cbxSalary13Time.EditValue, "@ReCalIns", true };
-                dBEngine.exec(nameOfSP, aobjParam);
+                base.DBEngine.exec("SALCAL", new object[] { "@Month", this.cbxMonth.EditValue, "@Year", this.cbxYear.EditValue, "@DepartmentID", this.cbxDepartment.EditValue, "@SectionID", this.cbxSection.EditValue, "@GroupID", this.cbxGroup.EditValue, "@EmployeeID", strEmployeeID, "@LoginID", base.UserID, "@IsSal13Calculate", this.ckbCalculate13rdSal.Checked, "@SalReviewDate", this.dtp13SalReviverDate.EditValue, "@Sal13Time", this.cbxSalary13Time.EditValue, "@ReCalIns", true });
                 // The transaction is committed before the lock check, so a locked period still
                 // ends in a commit rather than a rollback.
                 base.DBEngine.commit();
@@ -183,16 +180,16 @@ namespace TALTETRA.Payroll
 
         private void getSalCalculationError()
         {
-            string str = "";
+            string strEmployeeID = "";
             if (!((this.txtFullName.Text.Trim() != "") && (this.txtEmployeeID.Text.Trim() != "")))
             {
-                str = "-1";
+                strEmployeeID = "-1";
             }
             else
             {
-                str = this.txtEmployeeID.Text;
+                strEmployeeID = this.txtEmployeeID.Text;
             }
-            this.m_dtSalError = base.DBEngine.execReturnDataTable("PR_SalCal_GetError", new object[] { "@Month", this.cbxMonth.EditValue, "@Year", this.cbxYear.EditValue, "@DepartmentID", this.cbxDepartment.EditValue, "@SectionID", this.cbxSection.EditValue, "@GroupID", this.cbxGroup.EditValue, "@EmployeeID", str, "@LoginID", base.UserID });
+            this.m_dtSalError = base.DBEngine.execReturnDataTable("PR_SalCal_GetError", new object[] { "@Month", this.cbxMonth.EditValue, "@Year", this.cbxYear.EditValue, "@DepartmentID", this.cbxDepartment.EditValue, "@SectionID", this.cbxSection.EditValue, "@GroupID", this.cbxGroup.EditValue, "@EmployeeID", strEmployeeID, "@LoginID", base.UserID });
             this.dgrSalError.DataSource = this.m_dtSalError;
         }
 
@@ -565,22 +562,20 @@ namespace TALTETRA.Payroll
             try
             {
                 DataRow row;
-                DataColumn[] columnArray = new DataColumn[1];
                 this.m_dtDepartment = this.DBEngine.execReturnDataTable("Gen_Department_List", new object[] { "@LoginID", base.UserID });
                 // An "(All)" row with ID -1 is appended to each list so the lookups can show and
                 // send "no filter"; the procedures are expected to read -1 that way.
-                DataRow row2 = this.m_dtDepartment.NewRow();
-                row2["DepartmentID"] = -1;
-                row2["DepartmentName"] = "(All)";
-                this.m_dtDepartment.Rows.Add(row2);
+                row = this.m_dtDepartment.NewRow();
+                row["DepartmentID"] = -1;
+                row["DepartmentName"] = "(All)";
+                this.m_dtDepartment.Rows.Add(row);
                 // Department is sorted by code, but the (All) row has no code, so where it lands
                 // depends on how the view sorts a null value; section and group are sorted by
                 // name.
                 this.m_dtDepartment.DefaultView.Sort = "[DepartmentCode] ASC";
-                columnArray[0] = this.m_dtDepartment.Columns["DepartmentID"];
                 // The key on DepartmentID needs IDs to be unique, including the added -1 row, or
                 // setting it throws.
-                this.m_dtDepartment.PrimaryKey = columnArray;
+                this.m_dtDepartment.PrimaryKey = new DataColumn[] { this.m_dtDepartment.Columns["DepartmentID"] };
                 this.m_dvDepartment = new DataView();
                 this.m_dvDepartment = this.m_dtDepartment.DefaultView;
                 this.m_dtSection = this.DBEngine.execReturnDataTable("Gen_Section_List", new object[] { "@LoginID", base.UserID });
@@ -611,12 +606,9 @@ namespace TALTETRA.Payroll
                 this.cbxYear.Properties.DataSource = this.dtYear;
                 this.cbxYear.EditValue = DateTime.Now.Year;
                 this.m_dtEmployee = this.DBEngine.execReturnDataTable("Employee_List_Code_WithStatus");
-                DataTable table = this.m_dtEmployee;
-                DataColumn[] columnArray2 = new DataColumn[1];
-                columnArray2[0] = this.m_dtEmployee.Columns["EmployeeID"];
                 // The employee table gets EmployeeID as its key, so duplicate IDs from the
                 // procedure throw here.
-                table.PrimaryKey = columnArray2;
+                this.m_dtEmployee.PrimaryKey = new DataColumn[] { this.m_dtEmployee.Columns["EmployeeID"] };
             }
             catch (Exception exception)
             {
@@ -655,13 +647,13 @@ namespace TALTETRA.Payroll
         {
             try
             {
-                object obj2;
+                object objResult;
                 new EmployeeIDList();
-                base.OpenObject.Invoke("TALTETRA.CommonForm", "EmployeeIDList", true, null, out obj2);
+                base.OpenObject.Invoke("TALTETRA.CommonForm", "EmployeeIDList", true, null, out objResult);
                 // The picker returns a string array of ID then full name; if it returns nothing,
                 // the cast or index throws and is shown as an exception.
-                this.txtEmployeeID.Text = ((string[]) obj2)[0];
-                this.txtFullName.Text = ((string[]) obj2)[1];
+                this.txtEmployeeID.Text = ((string[]) objResult)[0];
+                this.txtFullName.Text = ((string[]) objResult)[1];
                 this.radAllEmployee.Checked = false;
             }
             catch (Exception exception)
@@ -676,11 +668,11 @@ namespace TALTETRA.Payroll
             {
                 try
                 {
-                    object obj2;
+                    object objResult;
                     new EmployeeIDList();
-                    base.OpenObject.Invoke("TALTETRA.CommonForm", "EmployeeIDList", true, null, out obj2);
-                    this.txtEmployeeID.Text = ((string[]) obj2)[0];
-                    this.txtFullName.Text = ((string[]) obj2)[1];
+                    base.OpenObject.Invoke("TALTETRA.CommonForm", "EmployeeIDList", true, null, out objResult);
+                    this.txtEmployeeID.Text = ((string[]) objResult)[0];
+                    this.txtFullName.Text = ((string[]) objResult)[1];
                     this.radAllEmployee.Checked = false;
                 }
                 catch (Exception exception)
