@@ -920,10 +920,10 @@ namespace TALTETRA.TimeAttendance
                 }
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
                 this.Cursor = Cursors.Default;
-                Helper.ShowException(exception2, this.Name + ".Commit()");
+                Helper.ShowException(exception, this.Name + ".Commit()");
                 return false;
             }
             return true;
@@ -1257,17 +1257,17 @@ namespace TALTETRA.TimeAttendance
         {
             try
             {
-                DataTable table = base.DBEngine.execReturnDataTable("MD_EmailSetting", new object[0]);
-                DataTable table2 = base.DBEngine.execReturnDataTable("MD_Company_List", new object[0]);
-                string userName = table.Rows[0]["Username"].ToString();
-                string password = table.Rows[0]["PASSWORD"].ToString();
-                string smtp = table.Rows[0]["Smtp"].ToString();
+                DataTable dtMailSetting = base.DBEngine.execReturnDataTable("MD_EmailSetting", new object[0]);
+                DataTable dtCompany = base.DBEngine.execReturnDataTable("MD_Company_List", new object[0]);
+                string userName = dtMailSetting.Rows[0]["Username"].ToString();
+                string password = dtMailSetting.Rows[0]["PASSWORD"].ToString();
+                string smtp = dtMailSetting.Rows[0]["Smtp"].ToString();
                 string body = "";
-                string strFrom = table2.Rows[0]["CompanyFullName"].ToString();
-                string strTitle = table.Rows[0]["Title"].ToString();
+                string strFrom = dtCompany.Rows[0]["CompanyFullName"].ToString();
+                string strTitle = dtMailSetting.Rows[0]["Title"].ToString();
                 this.xpbProcecess.Step = 1;
                 this.xpbProcecess.Minimum = 0;
-                // The bar counts every row in the table, not just the rows the current filter
+                // The bar counts every row in the dtMailSetting, not just the rows the current filter
                 // shows. One mail goes to each row, even when an employee appears on several
                 // dates.
                 this.xpbProcecess.Maximum = this.m_dtIOList.Rows.Count;
