@@ -436,27 +436,27 @@ namespace TALTETRA.MasterData
         private string MakeUpdateQuery(string TableName, DataRow dr)
         {
             string strResult = "";
-            string str1 = string.Format("Update {0} set ",TableName);
-            string str2 = "";
-            string str3 = " where ";
+            string strUpdate = string.Format("Update {0} set ",TableName);
+            string strSet = "";
+            string strWhere = " where ";
             for (int colIndex = 0; colIndex < m_dtTableData.Columns.Count; colIndex++)
             {
                 if (m_dtTableData.Columns[colIndex].DataType.Name == "DateTime")
                 {
                     DateTime dt = Convert.ToDateTime(dr[colIndex]);
                     string strD = dt.Year.ToString() + "/" + dt.Month.ToString() + "/" + dt.Day.ToString() + " " + dt.Hour.ToString() + ":" + dt.Minute.ToString() + ":" + dt.Second.ToString() + "." + dt.Millisecond.ToString();
-                    str2 += "[" + m_dtTableData.Columns[colIndex].Caption + "] = '" + strD + "',";            
+                    strSet += "[" + m_dtTableData.Columns[colIndex].Caption + "] = '" + strD + "',";            
                 }
                 else
-                    str2 += "[" + m_dtTableData.Columns[colIndex].Caption + "] = N'" + EscapeQuote(dr[colIndex].ToString()) + "',";            
+                    strSet += "[" + m_dtTableData.Columns[colIndex].Caption + "] = N'" + EscapeQuote(dr[colIndex].ToString()) + "',";            
             }
-            str2 = str2.Substring(0, str2.Length - 1) + " ";
+            strSet = strSet.Substring(0, strSet.Length - 1) + " ";
             foreach (DataRow drPk in m_dtPrimaryKeys.Rows)
             {
-                str3 += "[" + drPk[0].ToString() + "] = '" + EscapeQuote(dr[drPk[0].ToString()].ToString()) + "' and ";
+                strWhere += "[" + drPk[0].ToString() + "] = '" + EscapeQuote(dr[drPk[0].ToString()].ToString()) + "' and ";
             }
-            str3 = str3.Substring(0, str3.Length - 4);
-            strResult = str1 + str2 + str3;
+            strWhere = strWhere.Substring(0, strWhere.Length - 4);
+            strResult = strUpdate + strSet + strWhere;
             return strResult;
         }
 
@@ -557,14 +557,14 @@ namespace TALTETRA.MasterData
         private string MakeDeleteQuery(DataRow dr)
         {
             string strResult = "";
-            string str1 = string.Format("delete {0} ",((string)this.UserName).ToString());
-            string str3 = " where ";
+            string strDelete = string.Format("delete {0} ",((string)this.UserName).ToString());
+            string strWhere = " where ";
             foreach (DataRow drPk in m_dtPrimaryKeys.Rows)
             {
-                str3 += "[" + drPk[0].ToString() + "] = '" + EscapeQuote(dr[drPk[0].ToString()].ToString()) + "' and ";
+                strWhere += "[" + drPk[0].ToString() + "] = '" + EscapeQuote(dr[drPk[0].ToString()].ToString()) + "' and ";
             }
-            str3 = str3.Substring(0, str3.Length - 4);
-            strResult = str1 + str3;
+            strWhere = strWhere.Substring(0, strWhere.Length - 4);
+            strResult = strDelete + strWhere;
             return strResult;
         }
 
