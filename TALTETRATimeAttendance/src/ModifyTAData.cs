@@ -371,7 +371,7 @@ namespace TALTETRA.TimeAttendance
                                             if (dtr["AttStart"] == DBNull.Value)
                                             {
                                                 DateTime dt = Convert.ToDateTime(drShift["WorkStart"]);
-                                                DateTime dt1 = Convert.ToDateTime((DateTime)dtr["AttDate"]);
+                                                DateTime dt1 = Convert.ToDateTime(dtr["AttDate"]);
                                                 dtr["AttStart"] = new DateTime(dt1.Year, dt1.Month, dt1.Day, dt.Hour, dt.Minute, dt.Second);
                                             }
 
@@ -381,7 +381,7 @@ namespace TALTETRA.TimeAttendance
                                             if (dtr["AttEnd"] == DBNull.Value)
                                             {
                                                 DateTime dt = Convert.ToDateTime(drShift["WorkEnd"]);
-                                                DateTime dt1 = Convert.ToDateTime((DateTime)dtr["AttEndDate"]);
+                                                DateTime dt1 = Convert.ToDateTime(dtr["AttEndDate"]);
                                                 dtr["AttEnd"] = new DateTime(dt1.Year, dt1.Month, dt1.Day, dt.Hour, dt.Minute, dt.Second);
                                             }
                                         }
@@ -1451,14 +1451,14 @@ namespace TALTETRA.TimeAttendance
                                             if (dtr["AttStart"] == DBNull.Value)
                                             {
                                                 DateTime dt = Convert.ToDateTime(drShift["WorkStart"]);
-                                                DateTime dt1 = Convert.ToDateTime((DateTime)dtr["AttDate"]);
+                                                DateTime dt1 = Convert.ToDateTime(dtr["AttDate"]);
                                                 dtr["AttStart"] = new DateTime(dt1.Year, dt1.Month, dt1.Day, dt.Hour, dt.Minute, dt.Second);
                                             }
 
                                             if (dtr["AttEnd"] == DBNull.Value)
                                             {
                                                 DateTime dt = Convert.ToDateTime(drShift["WorkEnd"]);
-                                                DateTime dt1 = Convert.ToDateTime((DateTime)dtr["AttEndDate"]);
+                                                DateTime dt1 = Convert.ToDateTime(dtr["AttEndDate"]);
                                                 dtr["AttEnd"] = new DateTime(dt1.Year, dt1.Month, dt1.Day, dt.Hour, dt.Minute, dt.Second);
                                             }
                                         }
