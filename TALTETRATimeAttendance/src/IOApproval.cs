@@ -1267,7 +1267,7 @@ namespace TALTETRA.TimeAttendance
                 string strTitle = dtMailSetting.Rows[0]["Title"].ToString();
                 this.xpbProcecess.Step = 1;
                 this.xpbProcecess.Minimum = 0;
-                // The bar counts every row in the dtMailSetting, not just the rows the current filter
+                // The bar counts every row in the table, not just the rows the current filter
                 // shows. One mail goes to each row, even when an employee appears on several
                 // dates.
                 this.xpbProcecess.Maximum = this.m_dtIOList.Rows.Count;
