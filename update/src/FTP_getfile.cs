@@ -110,8 +110,6 @@ namespace update
                 }
                 // terminate the stream    
                 responseStream.Close();
-                foos.Close();
-                response.Close();
                 return true;
             }
             catch (Exception)
