@@ -77,7 +77,6 @@ namespace TALTETRA.Payroll
         private void btnSalCalculate_Click(object sender, EventArgs e)
         {
             string strEmployeeID = "";
-            bool committed = false;
             // "-1" is the same value the "(All)" rows carry as their ID, so it stands for no
             // single-employee filter.
             if (!((this.txtFullName.Text.Trim() != "") && (this.txtEmployeeID.Text.Trim() != "")))
@@ -101,7 +100,6 @@ namespace TALTETRA.Payroll
                 // The transaction is committed before the lock check, so a locked period still
                 // ends in a commit rather than a rollback.
                 base.DBEngine.commit();
-                committed = true;
                 // The return value is read after commit; -1 means the month is locked, and in that
                 // case the error grid is not refreshed and keeps the previous run's rows.
                 if (Convert.ToInt16(base.DBEngine.getReturnValue()) == -1)
@@ -129,11 +127,8 @@ namespace TALTETRA.Payroll
             catch (Exception exception)
             {
                 // On failure the button is re-enabled but the cursor is not reset here; the
-                // transaction begun above is rolled back if it was not committed.
-                if (!committed)
-                {
-                    base.DBEngine.rollback();
-                }
+                // transaction begun above is rolled back (after a commit there is none left).
+                base.DBEngine.rollback();
                 this.btnSalCalculate.Enabled = true;
                 Helper.ShowException(exception, base.Name + ".btnSalCalculate_Click()", null);
             }
