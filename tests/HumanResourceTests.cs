@@ -267,6 +267,20 @@ namespace TALTETRA.Tests
         }
 
         [Fact]
+        public void AnotherEmployeeAsksBeforeTheEditsAreDropped()
+        {
+            string one = Employee("Health Nine", Day), two = Employee("Health Ten", Day);
+            CheckUp(one, "Hospital A");
+            Open("Health", one);
+            Enter("txtHospitalName", "Edited");
+            Assert.Contains("The changes will be lost. Continue?", string.Join("|", TestSupport.Answer(() => Type(two), DialogResult.Cancel)));
+            Assert.Equal(new object[] { one, "Edited" }, List().Only().Of("EmployeeID", "HospitalName"));
+            TestSupport.Answer(() => Type(two), DialogResult.OK);
+            Assert.Equal(two, List().Only()["EmployeeID"]);
+            Assert.False(Dirty);
+        }
+
+        [Fact]
         public void ABlankRowIsNotSavedAndAnUnknownIDClearsTheName()
         {
             string emp = Employee("Bui Blank", Day);
@@ -398,6 +412,20 @@ namespace TALTETRA.Tests
             Assert.Equal("Changed", List().Rows[0]["InsNo"]);
             Assert.Contains("The changes will be lost. Continue?", Press("btnFWReset"));
             Assert.Equal(new object[] { "I-" + no, "I-" + no }, new[] { List().Rows[0]["InsNo"], Value("txtHINo") });
+        }
+
+        [Fact]
+        public void TheBlankCardKeepsItsEditsUntilTheUserDropsThem()
+        {
+            string emp = Employee("Blank Card", From);
+            Open("InsuranceInfo", emp);
+            Enter("txtHINo", "INS-2");
+            // Passing through the employee box asks before the edit is dropped.
+            Assert.Contains("The changes will be lost. Continue?", string.Join("|", TestSupport.Answer(() => Type(emp), DialogResult.Cancel)));
+            Assert.Equal("INS-2", List().Only()["InsNo"]);
+            Assert.Contains("The changes will be lost. Continue?", Press("btnFWReset"));
+            Assert.Equal(new object[] { emp, DBNull.Value }, List().Only().Of("EmployeeID", "InsNo"));
+            Assert.False(Dirty);
         }
 
         [Fact]
@@ -584,6 +612,9 @@ namespace TALTETRA.Tests
             Open("SalaryInformation", emp);
             Press("btnFWAdd");
             Focus("grvSalaryHistory", 0);
+            // A cleared code copies nothing.
+            Call("rpeSalaryCode_EditValueChanged", new LookUpEdit(), EventArgs.Empty);
+            Assert.Equal(DBNull.Value, List().Rows[0]["Salary"]);
             // The grid's salary-code editor: its new value fills the row's salary columns.
             Call("rpeSalaryCode_EditValueChanged", new LookUpEdit { EditValue = code }, EventArgs.Empty);
             F<GridView>("grvSalaryHistory").SetRowCellValue(0, "SalaryCode", code);
@@ -628,11 +659,17 @@ namespace TALTETRA.Tests
             string emp = Employee("Salary Four", Hired);
             Open("SalaryInformation", emp);
             Press("btnFWAdd");
+            Press("btnFWAdd");
             GridView view = F<GridView>("grvSalaryHistory");
-            view.SetRowCellValue(0, "Salary", 6000000m);
-            view.SetRowCellValue(0, "Date", Hired.AddDays(-1));
+            view.SetRowCellValue(0, "Salary", 5000000m);
+            view.SetRowCellValue(0, "Date", Hired);
+            view.SetRowCellValue(1, "Salary", 6000000m);
+            view.SetRowCellValue(1, "Date", Hired.AddDays(-1));
             Assert.Contains("The salary date must not be before the hire date.", Press("btnFWSave"));
+            // The row sent before the refused one is undone with it, and both edits stay.
             Assert.Empty(Saved("tblSalaryHistory", emp).Rows);
+            Assert.Equal(2, List().GetChanges().Rows.Count);
+            Assert.True(Dirty);
         }
 
         [Fact]
@@ -670,6 +707,10 @@ namespace TALTETRA.Tests
             string report = Call("btnPrintIns_Click", null, EventArgs.Empty);
             Assert.Contains("LabourContractNVVP_INS.rpt", report);
             Assert.Contains("@salaryhistoryid = " + history, report);
+            // A new row, not yet saved, prints nothing.
+            Press("btnFWAdd");
+            Focus("grvSalaryHistory", 1);
+            Assert.Equal("", Call("btnPrintIns_Click", null, EventArgs.Empty));
         }
 
         [Fact]
@@ -837,6 +878,9 @@ namespace TALTETRA.Tests
             Open("EducationStatistic", null);
             F<LookUpEdit>("cbxStatisticType").EditValue = 1;
             Assert.Equal(new[] { true, false }, new[] { F<GridControl>("grdStatisticAge").Visible, F<GridControl>("grdAdjList").Visible });
+            // A cleared type keeps the grid shown.
+            F<LookUpEdit>("cbxStatisticType").EditValue = null;
+            Assert.True(F<GridControl>("grdStatisticAge").Visible);
             Assert.Equal(new[] { 300, 0, 100, 0, 100, 33, 0, 0 }, Counts("grdStatisticAge", dep,
                 "TotalEmp", "Under18", "From18_30", "From31_40", "From41_50", "From41_50Per", "From51_60", "Over60"));
         }

@@ -67,8 +67,9 @@ namespace TALTETRA.HumanResource
         private void cbxStatisticType_EditValueChanged(object sender, EventArgs e)
         {
             DataTable dtStatistic;
-            // EditValue becomes null if the lookup is cleared, and ToString() would then throw; a
-            // null value never reaches the switch.
+            // EditValue becomes null if the lookup is cleared; the grid shown then stays as it is.
+            if (cbxStatisticType.EditValue == null)
+                return;
             string statisticType = cbxStatisticType.EditValue.ToString();
             // Only the ID "0" selects the education table. Any other ID, including ones added
             // later to the list, loads the age table.

@@ -162,6 +162,9 @@ namespace TALTETRA.HumanResource
             // first open), yet true is returned, so the caller goes on to fill the lookups.
             if (txtEmployeeID.Text.Trim().Equals(""))
                 return true;
+            // Unsaved edits are dropped only when the user agrees; else they stay on screen.
+            if (DirtyData && UIMessage.ShowMessage(5, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                return true;
             try
             {
                 dtHealthList = this.DBEngine.execReturnDataTable("HR_person_Health_List", new object[] { "@LoginID", UserID, "@EmployeeID", txtEmployeeID.Text });
@@ -173,6 +176,7 @@ namespace TALTETRA.HumanResource
 
                 grdHealthList.DataSource = dtHealthList;                
                 BindingData();
+                DirtyData = false;
             }
             catch (Exception ex)
             {

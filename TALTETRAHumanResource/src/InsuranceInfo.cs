@@ -760,6 +760,9 @@ namespace TALTETRA.HumanResource
                         // RejectChanges removes added rows and restores edited and deleted ones to
                         // their loaded values.
                         dtHealthInsurance.RejectChanges();
+                        // An employee with no records gets back the blank row that loading gave.
+                        if (dtHealthInsurance.Rows.Count <= 0)
+                            addNewHI();
                         BindingHI();
                         // Row errors left by validateFormsData are cleared so they stop showing
                         // after a reset.
@@ -1011,7 +1014,7 @@ namespace TALTETRA.HumanResource
         private void BindingHI()
         {
             // Rows[0] is used, so the table must hold at least one row. loadHealthInsuranceData
-            // ensures this by adding a blank row when the list comes back empty.
+            // and OnReset ensure this by adding a blank row when the table is empty.
             dtHealthInsurance.Rows[0].BeginEdit();
             txtHICardNo.DataBindings.Clear();
             txtHINo.DataBindings.Clear();
@@ -1067,6 +1070,9 @@ namespace TALTETRA.HumanResource
                 // With no employee id the current table and bindings are left as they are, and the
                 // caller sees false.
                 if (txtEmployeeID.Text.Trim().Equals("")) return false;
+                // Unsaved edits are dropped only when the user agrees; else they stay on screen.
+                if (DirtyData && UIMessage.ShowMessage(5, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                    return false;
                 dtHealthInsurance = new DataTable();
                 dtHealthInsurance = DBEngine.execReturnDataTable("HR_person_Healthinsuranceinfo_List",
                     "@EmployeeID", txtEmployeeID.Text);
@@ -1107,8 +1113,8 @@ namespace TALTETRA.HumanResource
                     // returns nothing, the cast or index throws and is caught below.
                     txtEmployeeID.Text = ((string[])objparam)[0];
                     txtFullName.Text = ((string[])objparam)[1];
-                    // Loading the employee's records replaces the table and discards unsaved edits
-                    // without asking.
+                    // Loading the employee's records replaces the table; unsaved edits are
+                    // discarded only when the user agrees.
                     this.loadHealthInsuranceData();
                 }
                 catch (Exception ex)

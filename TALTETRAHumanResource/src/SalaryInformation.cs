@@ -247,11 +247,10 @@ namespace TALTETRA.HumanResource
                                 }
                             }
                         }
-                        // Commit sits after the loop, so rows already sent before a hire-date
-                        // break are still committed.
-                        DBEngine.commit();
-
                     }
+                    // Bank, insurance and salary rows are committed together, even with no salary
+                    // rows; a hire-date refusal undoes them all and keeps the edits.
+                    if (objFlag) DBEngine.rollback(); else DBEngine.commit();
 
                 }
                 catch (Exception er)
@@ -286,7 +285,7 @@ namespace TALTETRA.HumanResource
                 // table holds no pending changes.
                 LoadSalaryInformation(txtEmployeeID.Text);
             }
-            return true;
+            return !objFlag;
         }
 
         public override bool OnDelete()
@@ -580,10 +579,11 @@ namespace TALTETRA.HumanResource
         /// </summary>
         private void rpeSalaryCode_EditValueChanged(object sender, EventArgs e)
         {
-            string id = ((LookUpEdit)sender).EditValue.ToString();
+            string id = Convert.ToString(((LookUpEdit)sender).EditValue);
 
-            // Find returns null for a code not in the list, and the reads below then throw.
+            // A cleared code, or one not in the list, finds no row and copies nothing.
             DataRow drow = dtSalaryCodeList.Rows.Find(id);
+            if (drow == null) return;
             int[] SelectedRow = grvSalaryHistory.GetSelectedRows();
             grvSalaryHistory.SetRowCellValue(SelectedRow[0], Salary, drow[Salary]);
             grvSalaryHistory.SetRowCellValue(SelectedRow[0], NetSalary, drow[NetSalary]);
@@ -704,9 +704,10 @@ namespace TALTETRA.HumanResource
 
         private void btnPrintIns_Click(object sender, EventArgs e)
         {
-            // The focused row's history ID picks the record to print. A value of 0 means nothing
-            // is printed.
-            int salHistoryID = Convert.ToInt32(grvSalaryHistory.GetDataRow(grvSalaryHistory.FocusedRowHandle)[SalaryHistoryID]);
+            // The focused row's history ID picks the record to print. No focused row, or a new
+            // row not yet saved, gives 0, and nothing is printed.
+            DataRow focusedRow = grvSalaryHistory.GetDataRow(grvSalaryHistory.FocusedRowHandle);
+            int salHistoryID = focusedRow == null || focusedRow.IsNull(SalaryHistoryID) ? 0 : Convert.ToInt32(focusedRow[SalaryHistoryID]);
 
             if (salHistoryID != 0)
             {
