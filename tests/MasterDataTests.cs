@@ -520,13 +520,41 @@ namespace TALTETRA.Tests
             int shift = NewShift(u), since = LastLog();
             On(form =>
             {
+                // A new row before the refused one is not saved either, and both stay to be mended.
+                Press(form, "btnFWAdd");
+                Set(Last(form, "m_dtTableData"), "ShiftID", shift + 1, "ShiftName", "Next " + u);
                 Press(form, "btnFWAdd");
                 DataRow row = Last(form, "m_dtTableData");
                 Set(row, "ShiftID", shift, "ShiftName", "Copy " + u);
                 Assert.Contains("This key already exists.", Press(form, "btnFWSave", DialogResult.Yes));
                 Assert.Equal("Shift " + u, Assert.Single(Shift(shift).Rows.Cast<DataRow>())["ShiftName"]);
+                Assert.Empty(Shift(shift + 1).Rows);
                 Assert.Empty(Log(since));
+                Assert.Equal(2, Rows(form).GetChanges().Rows.Count);
+                Assert.True(Dirty(form));
             });
+        }
+
+        [Fact]
+        public void EmptyCellsAreSavedAsNullAndAnEditedKeyMovesTheRow()
+        {
+            TestSupport.Db.exec("insert into tblOverTimeDeducted (ShiftID, DeductedValue) values (1, 5)");
+            int id = Convert.ToInt32(Query("select LAST_INSERT_ID()").Rows[0][0]);
+            TestSupport.Db.exec("insert into tblDataSetting (TableName, ViewName, AllowAdd, ReadOnlyColumns) values ('tblOverTimeDeducted', 'tblOverTimeDeducted', 1, '')");
+            try
+            {
+                On("tblOverTimeDeducted", form =>
+                {
+                    Set(Row(Rows(form), "DeductedID", id), "DeductedID", id + 2, "DeductedValue", DBNull.Value);
+                    Press(form, "btnFWAdd");
+                    Set(Last(form, "m_dtTableData"), "DeductedID", id + 1, "ShiftID", 2);
+                    Assert.Contains("The data has been saved.", Press(form, "btnFWSave", DialogResult.Yes));
+                });
+                DataTable saved = Query("select * from tblOverTimeDeducted where DeductedID between @ID and @ID + 2 order by DeductedID", "@ID", id);
+                Assert.Equal(new object[] { id + 1, id + 2 }, saved.Rows.Cast<DataRow>().Select(r => r["DeductedID"]));
+                Assert.All(saved.Rows.Cast<DataRow>(), r => Assert.Equal(new object[] { DBNull.Value, DBNull.Value }, Values(r, "DeductedStart", "DeductedValue")));
+            }
+            finally { TestSupport.Db.exec("delete from tblDataSetting where TableName = 'tblOverTimeDeducted'"); }
         }
 
         [Fact]

@@ -340,7 +340,8 @@ namespace TALTETRA.MasterData
             for (int col = 0; col < m_dtColumnsName.Rows.Count; col++)
             {
                 strCol += "[" + m_dtColumnsName.Rows[col][0].ToString() + "],";
-                strValues += "N'" + EscapeQuote(getValidValue(dr, col)) + "',";
+                string strValue = getValidValue(dr, col);
+                strValues += dr[col] == DBNull.Value ? "NULL," : "N'" + EscapeQuote(strValue) + "',";
                 
             }
             strCol = strCol.Substring(0, strCol.Length - 1) + ") ";
@@ -441,7 +442,9 @@ namespace TALTETRA.MasterData
             string strWhere = " where ";
             for (int colIndex = 0; colIndex < m_dtTableData.Columns.Count; colIndex++)
             {
-                if (m_dtTableData.Columns[colIndex].DataType.Name == "DateTime")
+                if (dr[colIndex] == DBNull.Value)
+                    strSet += "[" + m_dtTableData.Columns[colIndex].Caption + "] = NULL,";
+                else if (m_dtTableData.Columns[colIndex].DataType.Name == "DateTime")
                 {
                     DateTime dt = Convert.ToDateTime(dr[colIndex]);
                     string strD = dt.Year.ToString() + "/" + dt.Month.ToString() + "/" + dt.Day.ToString() + " " + dt.Hour.ToString() + ":" + dt.Minute.ToString() + ":" + dt.Second.ToString() + "." + dt.Millisecond.ToString();
@@ -451,9 +454,10 @@ namespace TALTETRA.MasterData
                     strSet += "[" + m_dtTableData.Columns[colIndex].Caption + "] = N'" + EscapeQuote(dr[colIndex].ToString()) + "',";            
             }
             strSet = strSet.Substring(0, strSet.Length - 1) + " ";
+            // The row is found by the key it was loaded with, so an edited key is updated too.
             foreach (DataRow drPk in m_dtPrimaryKeys.Rows)
             {
-                strWhere += "[" + drPk[0].ToString() + "] = '" + EscapeQuote(dr[drPk[0].ToString()].ToString()) + "' and ";
+                strWhere += "[" + drPk[0].ToString() + "] = '" + EscapeQuote(dr[drPk[0].ToString(), DataRowVersion.Original].ToString()) + "' and ";
             }
             strWhere = strWhere.Substring(0, strWhere.Length - 4);
             strResult = strUpdate + strSet + strWhere;
@@ -504,7 +508,8 @@ namespace TALTETRA.MasterData
 
                         }
                     }
-                    this.DBEngine.commit();
+                    // A duplicate key undoes the rows sent before it and keeps every edit.
+                    if (duplicationExitst) this.DBEngine.rollback(); else this.DBEngine.commit();
                     if (!duplicationExitst)
                     {
                         m_dtTableData.AcceptChanges();
@@ -524,6 +529,8 @@ namespace TALTETRA.MasterData
                 TALTETRA.Component.Helper.ShowException(exc, this.Name + ".Commit()");
                 return false;
             }
+            if (duplicationExitst)
+                return false;
             LoadDataAndShow();
             Control.ControlCollection coV = Controls;
             UIMessage.LoadLableName(ref coV);
