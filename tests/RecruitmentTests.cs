@@ -242,8 +242,11 @@ namespace TALTETRA.Tests
             string id = Unique();
             Open("RecruitmentTerm", "Recruitment terms");
             Press("btnFWAdd");
-            DateTime now = DateTime.Now;
-            Assert.Equal(now.Year + "" + now.Month + now.Day, F<TextEdit>("txtRecruitmentTermID").Text);
+            string first = F<TextEdit>("txtRecruitmentTermID").Text;
+            Press("btnFWAdd");
+            // Each added request starts with an ID of its own, from the date and time.
+            Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), first);
+            Assert.NotEqual(first, F<TextEdit>("txtRecruitmentTermID").Text);
             Enter("txtRecruitmentTermID", id);
             Enter("txtRecruitmentName", "Cashiers");
             Enter("cbxDepartment", dept);
@@ -291,6 +294,20 @@ namespace TALTETRA.Tests
             Assert.Contains("The data has been saved.", Press("btnFWSave"));
             Assert.Null(Saved("tblHR_Recruitment", "RecruitmentID", a));
             Assert.NotNull(Saved("tblHR_Recruitment", "RecruitmentID", b));
+        }
+
+        [Fact]
+        public void AfterEveryRequestIsDeletedTheGridShowsWhatAddAdds()
+        {
+            TestSupport.Db.exec("delete from tblHR_Recruitment");
+            string a = Request("Sellers", 0, new DateTime(2024, 1, 2));
+            Open("RecruitmentTerm", "Recruitment terms");
+            Choose(a);
+            Press("btnFWDelete", DialogResult.Yes);
+            Assert.Contains("The data has been saved.", Press("btnFWSave"));
+            Press("btnFWAdd");
+            Assert.Same(List, F<DevExpress.XtraGrid.GridControl>("grdRecruitmentList").DataSource);
+            Assert.Equal(1, F<GridView>("grvRecruitmentList").RowCount);
         }
 
         [Fact]

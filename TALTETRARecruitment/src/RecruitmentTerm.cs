@@ -122,9 +122,9 @@ namespace TALTETRA.Recruitment
             try
             {
                 dtRecruitmentList = base.DBEngine.execReturnDataTable("HR_Recruitment_List", new object[] { "@LoginID", base.UserID });
-                // An empty or null result leaves the grid and the editors bound to the previous
-                // source, and BindingData is not called.
-                if (dtRecruitmentList != null && dtRecruitmentList.Rows.Count > 0)
+                // The grid and the editors follow the new table, even an empty one, so Add and
+                // Delete work on the table that is shown. A null result leaves them as they were.
+                if (dtRecruitmentList != null)
                 {
                     grdRecruitmentList.DataSource = dtRecruitmentList;
                     BindingData();
@@ -258,10 +258,9 @@ namespace TALTETRA.Recruitment
         {
             try
             {
-                // The new ID is the year followed by month and day with no zero padding, so month
-                // 3, day 5 appends "35", and month 12, day 1 gives "121" just like month 1, day
-                // 21. Every row added on the same day starts with the same ID value.
-                CRowUtility.addNewRow(dtRecruitmentList, new Object[] { RecruitmentID, DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString()});
+                // The new ID is the date and time down to the millisecond, zero-padded
+                // (yyyyMMddHHmmssfff), so each row added starts with an ID of its own.
+                CRowUtility.addNewRow(dtRecruitmentList, new Object[] { RecruitmentID, DateTime.Now.ToString("yyyyMMddHHmmssfff")});
                 txtRecruitmentName.Focus();
                 BindingData();
                 this.BindingContext[dtRecruitmentList].Position = this.BindingContext[dtRecruitmentList].Count - 1;
