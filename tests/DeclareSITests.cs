@@ -226,6 +226,10 @@ namespace TALTETRA.Tests
 
             Assert.Empty(Click(form, "btnComplete", DialogResult.Yes));
             Click(form, "btnProcess", DialogResult.OK);
+            // Another date than the one processed closes nothing.
+            TestSupport.Field<DateEdit>(form, "dtpReportDate").DateTime = reportDate.AddDays(1);
+            Assert.Empty(Click(form, "btnComplete", DialogResult.Yes));
+            TestSupport.Field<DateEdit>(form, "dtpReportDate").DateTime = reportDate;
             Assert.Contains("Continue?", Click(form, "btnComplete", DialogResult.No).Single());
             Assert.Equal(new DateTime(2000, 1, 1), LastSummary()["DeclareDate"]);
 

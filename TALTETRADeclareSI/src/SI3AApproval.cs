@@ -1676,6 +1676,7 @@ namespace TALTETRA.DeclareSI
         private System.ComponentModel.IContainer components = null;
         private DataTable dtSI3AList = null;
         private DataTable dtSISummaryData;
+        private DateTime dtProcessedDate;
         private DataTable dtPreviousData;
         #endregion
         public SI3AApproval()
@@ -2030,10 +2031,9 @@ namespace TALTETRA.DeclareSI
         /// </summary>
         private void btnComplete_Click(object sender, EventArgs e)
         {
-            // Guard: Complete does nothing until a Process run has produced a summary. The period
-            // is closed for the date in dtpReportDate at the moment of the click, which may differ
-            // from the date that was processed.
-            if (this.dtSISummaryData != null && this.dtSISummaryData.Rows.Count > 0)
+            // Guard: Complete does nothing until a Process run has produced a summary for the
+            // date in dtpReportDate, the date whose period is then closed.
+            if (this.dtSISummaryData != null && this.dtSISummaryData.Rows.Count > 0 && this.dtpReportDate.DateTime == this.dtProcessedDate)
             {
                 if(UIMessage.ShowMessage("WARNING_COMPLETE_SI",MessageBoxButtons.YesNo,MessageBoxIcon.Question)==DialogResult.Yes)
                 {
@@ -2098,6 +2098,7 @@ namespace TALTETRA.DeclareSI
                 this.dtSISummaryData = this.DBEngine.execReturnDataTable("sp_SIProcessGeneralSummary", 
                     "@CurrentDate", this.dtpReportDate.DateTime,
                     "@LoginID",this.UserID);
+                this.dtProcessedDate = this.dtpReportDate.DateTime;
 
                 this.ShowSISummaryData();
 
