@@ -76,6 +76,20 @@ namespace TALTETRA.Tests
         }
 
         [Fact]
+        public void FlushOfAnEmptyCrossTabExportsNothing()
+        {
+            string template = TempFile("CrossTab.xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            book.CreateSheet("Sheet1");
+            using (FileStream fs = File.Create(template)) book.Write(fs);
+            DataTable dt = new DataTable();
+            dt.Columns.Add("EmployeeID", typeof(string));
+            dt.Columns.Add("Day", typeof(DateTime));
+            Assert.False(Utilities.flush(template, Path.Combine(Path.GetDirectoryName(template), "Result.xls"), "A5", 2, new DateTime(2024, 3, 1),
+                new DateTime(2024, 3, 3), dt, "EmployeeID", "Day", new object[] { "EmployeeID" }, new object[,] { { "Hours" } }, new object[0], new object[0, 0]));
+        }
+
+        [Fact]
         public void ExportDataWritesTheGridsVisibleColumnsAndRows()
         {
             DataTable dt = new DataTable();

@@ -548,8 +548,10 @@ namespace TALTETRA.Common
 			if (!(createResultFile(SourceFile,DestinationFile)))
 				return(false);
 			ArrayList KeyFieldList = new ArrayList();
-			// This returns null for an empty table, and the next line then throws.
+			// This returns null for an empty table, which has nothing to export.
 			KeyFieldList = GetKeyFiledArray(dt, sKeyField);
+			if (KeyFieldList == null)
+				return(false);
             // Example: 10 keys with a 2x3 field grid gives 20 rows. Over 1 to 31 March with 4
             // static fields this gives 4 + 3*31 = 97 columns.
             int dt_RowsNo = KeyFieldList.Count*(objCrossTabFields.GetUpperBound(0) + 1) ;
