@@ -192,6 +192,10 @@ namespace TALTETRA.Tests
                     Assert.Contains("The data of this period is locked.", Press(f, "btnFWSave"));
                     Assert.Equal(2, Approvals().Rows.Count);
                     Assert.Equal(10L, Cell(f, "Late_Appr"));
+                    // Saving before a reload is refused too; the edit kept, the list is not reloaded.
+                    View(f).SetRowCellValue(0, "Late_Appr", 6);
+                    Answer(() => F<IButtonControl>(f, "btnLoad").PerformClick(), d => d.DialogResult = Texts(d).Contains("will be lost") ? DialogResult.No : DialogResult.Yes);
+                    Assert.Equal(6L, Cell(f, "Late_Appr"));
                     View(f).SetRowCellValue(0, "Late_Appr", 7);
                     Assert.Contains("The changes will be lost. Continue?", Press(f, "btnFWReset"));
                     Assert.Equal(10L, Cell(f, "Late_Appr"));

@@ -1163,8 +1163,9 @@ namespace TALTETRA.TimeAttendance
                 if (result == DialogResult.Yes)
                 {
                     // Saves before reloading. If the save fails or is refused for a locked date,
-                    // the load still goes ahead.
-                    this.OnSave();
+                    // the list and its edits stay.
+                    if (!this.OnSave())
+                        return;
                 }
             }
             this.loadIOList();
