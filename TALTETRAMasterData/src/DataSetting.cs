@@ -509,9 +509,11 @@ namespace TALTETRA.MasterData
                         }
                     }
                     // A duplicate key undoes the rows sent before it and keeps every edit.
-                    if (duplicationExitst) this.DBEngine.rollback(); else this.DBEngine.commit();
-                    if (!duplicationExitst)
+                    if (duplicationExitst)
+                        this.DBEngine.rollback();
+                    else
                     {
+                        this.DBEngine.commit();
                         m_dtTableData.AcceptChanges();
                         UIMessage.ShowMessage("SAVEDSUCCESSFULLY", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
